@@ -281,9 +281,9 @@ public partial class b4p{
 			if(_txtp.Height > 250)
 				_txtp.Height = 100;
 			_txtp.Top = 170;
-			// The field is centred at half the screen width and y 85, the middle of the 170-pixel
-			// image. var_af is the scale, 80 pixels per degree.
-			var_ad = (Screen.PrimaryScreen.Bounds.Width / 2.0).ToString(cul);
+			// The field is centred at half the width of the form's drawing area (x 120) and y 85,
+			// the middle of the 240 x 170 image. var_af is the scale, 80 pixels per degree.
+			var_ad = (_frmperf.MyBitmap.Width / 2.0).ToString(cul);
 			var_ae = "85";
 			var_af = 80.ToString(cul);
 			if(var_ccdcam.ToLower(cul) == "true"){
@@ -440,7 +440,7 @@ public partial class b4p{
 			_frmaperture.drawImage(_frmaperture.graphics, this.Other.GetBitmapFromString("aperture/s" + ((string[])var_apt)[_cmbaperture.SelectedIndex] + "mm.gif"), 128, 20, 233, 125);
 			var_y = "\r\n THEORETICAL PERFORMANCE:\r\n";
 			// Maximum magnification is aperture/0.63, so 100 mm gives 159x.
-			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * 2) / 10).ToString(((string)"N0").ToLower(cul), cul) + " cm" + '²'.ToString(cul) + "\r\n";
+			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * new DDouble(2)) / 10).ToString(((string)"N0").ToLower(cul), cul) + " cm" + '²'.ToString(cul) + "\r\n";
 			// Light gathering power is (aperture/7)², so 100 mm gives 204x.
 			var_y = var_y + " Light gathering power: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7 * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7)).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n";
 			var_y = var_y + " Limiting magnitude: " + (7.5 + 5 * Math.Log10((var_x=="" ? 0 : double.Parse(var_x, cul)) / 10)).ToString(((string)"N1").ToLower(cul), cul) + " mv\r\n";

@@ -506,7 +506,7 @@ namespace Telnorel
 				
 				// Only the width picks the chart, and each band takes the chart named by its upper
 				// bound.
-				if (((rad == "")?0:Double.Parse(rad, cul)) > 0 && ((rad == "")?0:Double.Parse(rad, cul)) < 1)
+				if (((rad == "")?0:Double.Parse(rad, cul)) > 0 && ((rad == "")?0:Double.Parse(rad, cul)) <= 1)
 				{
 					var_fov = "1";
 				}

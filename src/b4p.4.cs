@@ -1,17 +1,13 @@
 namespace Telnorel
 {
 	using System;
-	using Telnorel.XmlRpc;
 	using Telnorel.EnhancedControls;
-	using Telnorel.EnhancedControls.EnhancedControls;
 	using System.Windows.Forms;
     using System.Drawing;
-	using Telnorel.Graphics;
 	using Hashtable = System.Collections.Hashtable;
-	using NotifyIconDevice;
 
 
-	public partial class b4p : CBaseForm
+	public partial class b4p : CEnhancedObject
 	{
 
 		/// <summary>
@@ -35,7 +31,7 @@ namespace Telnorel
 					var_ds1 = Convert.ToString((((var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) - 32) / 1.8),cul);
 				}
 				var_mu = Convert.ToString(_numrh.Value, cul);
-				var_dpl = Convert.ToString((10 * (0.66077 + 7.5 * (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) / (237.3 + (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul))))), cul);
+				var_dpl = Convert.ToString((10 * new DDouble(0.66077 + 7.5 * (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) / (237.3 + (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul))))), cul);
 				var_dpl = Convert.ToString(((var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul)) * (var_mu == "" ? 0.0 : double.Parse(var_mu, cul)) / 100), cul);
 				// Solves log10(e) = 0.66077 + 7.5·T / (237.3 + T) for T. For example, a log value
 				// of 1.0 gives (0.66077 - 1) · 237.3 / (1 - 8.16077) ≈ 11.2. A vapour value of
@@ -426,7 +422,7 @@ namespace Telnorel
 			try {
 				// Allows backspace (8) and codes 43..57. That range covers '+', ',', '-', '.', '/'
 				// and the digits 0..9. Every other key is swallowed.
-				if (((Convert.ToString((((int) ((int) (var_key[0]))))), cul)).Equals("8", StringComparison.OrdinalIgnoreCase) || (((int) ((int) ((var_key[0])))) >= 43) && (((int) ((int) ((var_key[0])))) <= 57)) {
+				if (((Convert.ToString((((int) ((int) (var_key[0])))), cul))).Equals("8", StringComparison.OrdinalIgnoreCase) || (((int) ((int) ((var_key[0])))) >= 43) && (((int) ((int) ((var_key[0])))) <= 57)) {
 
 				} else {
 					_txtfov.handled = true;

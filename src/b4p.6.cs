@@ -1,6 +1,5 @@
 using System;
 using Telnorel.EnhancedControls;
-using Telnorel.EnhancedObjects;
 
 namespace Telnorel
 {

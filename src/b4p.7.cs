@@ -2,7 +2,6 @@ namespace Telnorel {
     using  System;
     using  System.Drawing;
     using  System.Windows.Forms;
-    using  Microsoft.WindowsCE.Forms;
     using  Telnorel.EnhancedControls;
     
     public partial class b4p {
@@ -60,7 +59,7 @@ namespace Telnorel {
                 // The text box is shrunk only when taller than 230. It is then moved to a fixed
                 // top so that it sits below the drawn field circle.
                 if (((Control)_txtb).Height > 230) {
-                    ((Control)_txtb).Height = 102;
+                    ((Control)_txtb).Height = 82;
                 }
                 ((Control)_txtb).Top = 188;
                 // All catalogue cells come back as strings and are parsed with cul. An empty cell

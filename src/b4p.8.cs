@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms; 
 using System.Resources;
 using System.Drawing;
-using Telnorel.General;
 using Telnorel.EnhancedControls;
 namespace Telnorel
 {

@@ -310,6 +310,8 @@ namespace Telnorel {
 
         public System.Exception lastError;
         public string b4pdir;
+        // Numbers are formatted and parsed with '.' whatever the machine's culture.
+        public System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture;
         private string[] var_args;
         private string cPPC;
 
@@ -423,15 +425,16 @@ namespace Telnorel {
 
                 // Records the thread that builds and runs the forms.
                 tdRunning = System.Threading.Thread.CurrentThread;
-                // CodeBase is a URI, so GetDirectoryName can return a path starting with "file:\".
-                // For example, "file:\C:\Apps\Calc" becomes "C:\Apps\Calc" after the six-character
-                // prefix is removed.
+                // CodeBase is a URI, so GetDirectoryName can return a path starting with "file:\"
+                // (Windows) or "file:/" (Mono on Linux). For example, "file:\C:\Apps\Calc" becomes
+                // "C:\Apps\Calc" after the six-character prefix is removed, and "file:/opt/calc"
+                // becomes "/opt/calc" after the five-character one.
                 b4pdir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-                // cPPC becomes "false" only when the prefix was present and the platform is not
-                // WinCE. Without the prefix it stays "true" on any platform.
+                // cPPC becomes "false" only when a prefix was present and the platform is not
+                // WinCE. Without a prefix it stays "true" on any platform.
                 cPPC = "true";
-                if (b4pdir.StartsWith("file:\\")) {
-                    b4pdir = b4pdir.Remove(0, 6);
+                if (b4pdir.StartsWith("file:\\") || b4pdir.StartsWith("file:/")) {
+                    b4pdir = b4pdir.Remove(0, b4pdir.StartsWith("file:\\") ? 6 : 5);
                     if (System.Environment.OSVersion.Platform != System.PlatformID.WinCE)
                         cPPC = "false";
                 }
