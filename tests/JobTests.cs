@@ -341,8 +341,9 @@ namespace Kogaku.Tests {
                 app.Click("_mnusimperformance");
                 Assert.Equal(new[] { "89", "44", "0.4" }, new[] { "_labmag", "_labfov", "_labexp" }.Select(app.Text));
                 app.Set("_numepc", 25);
+                Assert.Equal(new[] { "50", "78", "0.8" }, new[] { "_labmag", "_labfov", "_labexp" }.Select(app.Text));
                 app.Set("_numobs", 0);
-                Assert.Equal(new[] { "50", "78", "2.5" }, new[] { "_labmag", "_labfov", "_labexp" }.Select(app.Text));
+                Assert.Equal("2.5", app.Text("_labexp"));
             });
         }
 
