@@ -239,18 +239,67 @@ namespace Telnorel.EnhancedControls {
         }
     }
 
+    /// <summary>
+    /// A label that draws its own text: Mono draws no line that is taller or wider than the box,
+    /// which the PDA layout's large fonts are on the desktop; here such a line overflows the box.
+    /// </summary>
     public class CEnhancedLabel : Label {
         public string name;
+        private bool painting;
 
         public CEnhancedLabel(b4p main) { }
+
+        // While Mono paints the label it sees no text; OnPaint then draws it.
+        public override string Text {
+            get { return painting ? "" : base.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e) {
+            painting = true;
+            base.OnPaint(e);
+            painting = false;
+            PaintText(this, e.Graphics, TextAlign);
+        }
+
+        /// <summary>
+        /// Draws the control's text into its client area, wrapped at word ends and placed as align
+        /// says; "&&" shows as "&", and a disabled control's text is greyed.
+        /// </summary>
+        internal static void PaintText(Control control, Graphics g, ContentAlignment align) {
+            // ContentAlignment is 1, 2, 4 (top), 16, 32, 64 (middle), 256, 512, 1024 (bottom).
+            int bit = (int)Math.Round(Math.Log((int)align, 2));
+            // Whole lines only, as Windows shows them, but the first line even where it is taller than the box.
+            Rectangle box = control.ClientRectangle;
+            box.Height = Math.Max(box.Height, (int)Math.Ceiling(g.MeasureString("0", control.Font).Height));
+            using (StringFormat format = new StringFormat { Alignment = (StringAlignment)(bit % 4), LineAlignment = (StringAlignment)(bit / 4), HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide, FormatFlags = StringFormatFlags.LineLimit })
+            using (SolidBrush brush = new SolidBrush(control.ForeColor)) {
+                if (control.Enabled) g.DrawString(control.Text, control.Font, brush, box, format);
+                else ControlPaint.DrawStringDisabled(g, control.Text, control.Font, control.BackColor, box, format);
+            }
+        }
     }
 
+    /// <summary>A button that draws its caption itself, as CEnhancedLabel does, over the face Mono draws.</summary>
     public class CEnhancedButton : Button {
         public string name;
         private readonly b4p main;
+        private bool painting;
 
         public CEnhancedButton(b4p main) {
             this.main = main;
+        }
+
+        public override string Text {
+            get { return painting ? "" : base.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e) {
+            painting = true;
+            base.OnPaint(e);
+            painting = false;
+            CEnhancedLabel.PaintText(this, e.Graphics, TextAlign);
         }
 
         public void AddEvents() {

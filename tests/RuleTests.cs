@@ -180,5 +180,21 @@ namespace Kogaku.Tests {
                 Assert.Contains("Light gathering area: 785 cm²", app.Text("_labap"));
             });
         }
+
+        [Fact]
+        public void LabelsAndButtonsShowTextTallerThanTheirBox() {
+            App.Run(app => {
+                // 36 pt in the 55-pixel display and a 9 pt caption on a 20-pixel button: Mono drops both.
+                foreach (string name in new[] { "_labbinodisplay", "_btncalcpix" }) {
+                    Control control = app.C<Control>(name);
+                    Bitmap shown = new Bitmap(control.Width, control.Height);
+                    using (Graphics g = Graphics.FromImage(shown))
+                        typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new PaintEventArgs(g, control.ClientRectangle) });
+                    // Inside the button's border.
+                    Rectangle inside = Rectangle.Inflate(control.ClientRectangle, -3, -3);
+                    Assert.True(Enumerable.Range(inside.Left, inside.Width).Any(x => Enumerable.Range(inside.Top, inside.Height).Any(y => shown.GetPixel(x, y).ToArgb() == control.ForeColor.ToArgb())), name);
+                }
+            });
+        }
     }
 }
