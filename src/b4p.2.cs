@@ -341,9 +341,9 @@ public partial class b4p{
 	// binoculars
 	private string _buttbino4_click(){
 		try{
-			// Brightness is lens size over magnification times 2, rounded to one decimal, so 50 mm
-			// at 10x gives 10.
-			_labbinodisplay.Text = System.Math.Round((double)_numbinolens.Value / (double)_numbinomag.Value * 2, 1).ToString(cul);
+			// Brightness is the exit pupil (lens size over magnification) squared, rounded to one
+			// decimal, so 50 mm at 10x gives 25.
+			_labbinodisplay.Text = System.Math.Round((double)_numbinolens.Value / (double)_numbinomag.Value * new DDouble(2), 1).ToString(cul);
 			_labbinounit.Text = "Relative Brightness";
 			return "";
 		}
@@ -440,7 +440,7 @@ public partial class b4p{
 			_frmaperture.drawImage(_frmaperture.graphics, this.Other.GetBitmapFromString("aperture/s" + ((string[])var_apt)[_cmbaperture.SelectedIndex] + "mm.gif"), 128, 20, 233, 125);
 			var_y = "\r\n THEORETICAL PERFORMANCE:\r\n";
 			// Maximum magnification is aperture/0.63, so 100 mm gives 159x.
-			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * new DDouble(2)) / 10).ToString(((string)"N0").ToLower(cul), cul) + " cm" + '²'.ToString(cul) + "\r\n";
+			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * new DDouble(2)) / 100).ToString(((string)"N0").ToLower(cul), cul) + " cm" + '²'.ToString(cul) + "\r\n";
 			// Light gathering power is (aperture/7)², so 100 mm gives 204x.
 			var_y = var_y + " Light gathering power: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7 * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7)).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n";
 			var_y = var_y + " Limiting magnitude: " + (7.5 + 5 * Math.Log10((var_x=="" ? 0 : double.Parse(var_x, cul)) / 10)).ToString(((string)"N1").ToLower(cul), cul) + " mv\r\n";

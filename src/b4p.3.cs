@@ -505,7 +505,7 @@ namespace Telnorel
 				resy = (206 * ((var_pixy == "")?0:Double.Parse(var_pixy, cul)) / ((ofl == "")?0:Double.Parse(ofl, cul))).ToString(cul);
 				
 				// Only the width picks the chart, and each band takes the chart named by its upper
-				// bound.
+				// bound; any width over 60 takes the widest chart, 75.
 				if (((rad == "")?0:Double.Parse(rad, cul)) > 0 && ((rad == "")?0:Double.Parse(rad, cul)) <= 1)
 				{
 					var_fov = "1";
@@ -561,7 +561,7 @@ namespace Telnorel
 					var_fov = "60";
 				}
 				
-				if (((rad == "")?0:Double.Parse(rad, cul)) > 60 && ((rad == "")?0:Double.Parse(rad, cul)) <= 75)
+				if (((rad == "")?0:Double.Parse(rad, cul)) > 60)
 				{
 					var_fov = "75";
 				}

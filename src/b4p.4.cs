@@ -362,7 +362,7 @@ namespace Telnorel
 					((CEnhancedTextBox)_txtfov).Text = (((var_oh = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_oh);
 					((CEnhancedTextBox)_txtobs).Text = (((var_a = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_a);
 					// The index lines are parsed directly, so a missing line throws and the error
-					// goes to ShowError. In that case the stream stays in htStreams under "c2".
+					// goes to ShowError. The catch below then closes the stream and frees "c2".
 					_cmbcam.SelectedIndex = (int) double.Parse(((System.IO.StreamReader)htStreams["c2"]).ReadLine(), cul);
 					_cmbred.SelectedIndex = (int) double.Parse(((System.IO.StreamReader)htStreams["c2"]).ReadLine(), cul);
 					_cmbbino.SelectedIndex = (int) double.Parse(((System.IO.StreamReader)htStreams["c2"]).ReadLine(), cul);
@@ -387,6 +387,10 @@ namespace Telnorel
 				}
 				return "";
 			} catch(Exception __ex__) {
+				if (htStreams.Contains("c2")) {
+					((Telnorel.IStream)htStreams["c2"]).Close();
+					htStreams.Remove("c2");
+				}
 				ShowError(__ex__, "_loadinifile");
 				return "";
 			}

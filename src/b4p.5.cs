@@ -106,7 +106,7 @@ namespace Telnorel
                 report += "Diffraction disk: " + (5500d / PerfNumber(var_fl)).ToString("N1", cul) + "µm\r\n";
                 report += "High/Low magnifications: " + (PerfNumber(var_apob) / 0.63).ToString("N0", cul) + "x/" + (PerfNumber(var_apob) / 6d).ToString("N0", cul) + "x\r\n";
                 double radiusSquared = PerfNumber(var_apob) / 2d * new DDouble(2d);
-                report += "Light gathering area: " + (PerfNumber(var_pi) * radiusSquared / 10d).ToString("N0", cul) + "cm²\r\n";
+                report += "Light gathering area: " + (PerfNumber(var_pi) * radiusSquared / 100d).ToString("N0", cul) + "cm²\r\n";
                 double gatheringPower = PerfNumber(var_apob) / 7d * new DDouble(2d);
                 report += "Light gathering power: " + gatheringPower.ToString("N0", cul) + "x\r\n";
                 double focalRatioSquared = PerfNumber(var_fr) * new DDouble(2d);

@@ -504,8 +504,9 @@ namespace Telnorel {
                 }
                 _txtp.Top = int.Parse("170", cul);
                 // Draws a copy of _imgswap's bitmap at the form's top-left corner, so the image
-                // control's own bitmap is not passed in directly.
-                _frmperf.drawImage(_frmperf.graphics, this.Other.GetBitmapFromString(new System.Drawing.Bitmap(_imgswap.MyBitmap)), int.Parse("0", cul), int.Parse("0", cul));
+                // control's own bitmap is not passed in directly. The copy is freed once drawn.
+                using (System.Drawing.Bitmap copy = new System.Drawing.Bitmap(_imgswap.MyBitmap))
+                    _frmperf.drawImage(_frmperf.graphics, this.Other.GetBitmapFromString(copy), int.Parse("0", cul), int.Parse("0", cul));
                 // The menu item is disabled after drawing, so it cannot be clicked again while it
                 // stays disabled.
                 _mnuperf.Enabled = bool.Parse("false".ToLower(cul));

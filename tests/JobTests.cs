@@ -363,9 +363,9 @@ namespace Kogaku.Tests {
             App.Run(app => {
                 app.Click("_mnusimaperture");
                 Assert.Equal(10, app.C<ComboBox>("_cmbaperture").Items.Count);
-                Assert.Contains(" Maximum magnification: 206x\r\n Light gathering area: 1,327 cm²\r\n", app.Text("_labap"));
+                Assert.Contains(" Maximum magnification: 206x\r\n Light gathering area: 133 cm²\r\n", app.Text("_labap"));
                 app.Select("_cmbaperture", 2);
-                Assert.Equal("\r\n THEORETICAL PERFORMANCE:\r\n Maximum magnification: 159x\r\n Light gathering area: 785 cm²\r\n Light gathering power: 204x\r\n Limiting magnitude: 12.5 mv\r\n Resolution power: 1.16\"\r\n", app.Text("_labap"));
+                Assert.Equal("\r\n THEORETICAL PERFORMANCE:\r\n Maximum magnification: 159x\r\n Light gathering area: 79 cm²\r\n Light gathering power: 204x\r\n Limiting magnitude: 12.5 mv\r\n Resolution power: 1.16\"\r\n", app.Text("_labap"));
                 Assert.Equal(App.Picture("aperture/j100mm.jpg"), Pixel(app.Form("_frmaperture"), 50, 70));
                 Assert.Equal(App.Picture("aperture/s100mm.gif"), Pixel(app.Form("_frmaperture"), 180, 70));
             });

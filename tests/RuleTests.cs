@@ -153,7 +153,7 @@ namespace Kogaku.Tests {
             App.Run(app => {
                 app.Click("_mnubino");
                 string[] expected = {
-                    "Exit Pupil [mm]=7.1", "Twilight Factor=18.7", "Apparent FOV [°]=45.5", "Relative Brightness=14.3",
+                    "Exit Pupil [mm]=7.1", "Twilight Factor=18.7", "Apparent FOV [°]=45.5", "Relative Brightness=51",
                     "Linear FOV [m/1000]=113", "Light Gathering Power [x eye]=51", "Limiting Magnitude [mv]=11", "Angular Resolution [\"]=2.3" };
                 for (int i = 1; i <= 8; i++) {
                     app.Click("_buttbino" + i);
@@ -174,10 +174,10 @@ namespace Kogaku.Tests {
             App.Run(app => {
                 app.C<Control>("_txtap").Text = "100";
                 app.Click("_btncalc");
-                Assert.Contains("Light gathering area: 785cm²", app.Text("_txtp"));
+                Assert.Contains("Light gathering area: 79cm²", app.Text("_txtp"));
                 app.Click("_mnusimaperture");
                 app.Select("_cmbaperture", 2);
-                Assert.Contains("Light gathering area: 785 cm²", app.Text("_labap"));
+                Assert.Contains("Light gathering area: 79 cm²", app.Text("_labap"));
             });
         }
 
