@@ -1,21 +1,12 @@
-#define DebugOff
-#define DebugOffTestCoverage
-#define TestCoverage
-
 using System;
 using System.Drawing;
-using System.Windows.Forms;
-using System.Xml.Serialization;
-using System.Diagnostics.CodeAnalysis;
-using Telnorel.EnhancedControls;
-using Telnorel;
 
 namespace Telnorel{
 public partial class b4p{
 	// Page 5 - equipment
 	// Converts the theoretical performance to real performance
 	private string _computerealmagnitudelimit(){
-		string var_lmtr = "", var_lmtt = "", var_a = "", var_c = "", var_op = "", var_x = "";
+		string var_a = "", var_c = "", var_op = "", var_x = "";
 		try{
 			// Values round-trip through strings in culture cul, so formatting and parsing must
 			// keep using the same culture.
@@ -102,7 +93,7 @@ public partial class b4p{
 		}
 	}
 	private string _showccddata(string var_k){
-		string var_res = "", var_cpix = "", var_class = "", var_form = "", var_t = "", var_u = "", var_ccdcx = "", var_ccdcy = "", var_locationgox = "", var_locationgoy = "";
+		string var_res = "", var_cpix = "", var_class = "", var_ccdcx = "", var_ccdcy = "", var_locationgox = "", var_locationgoy = "";
 		try{
 			// The background picture is drawn first so the sensor outline drawn later lies on top
 			// of it.
@@ -274,7 +265,7 @@ public partial class b4p{
 		}
 	}
 	private string _drawondsobject(){
-		string var_mys = "", var_mys2 = "", var_r1 = "", var_r2 = "", var_s = "", var_t = "", var_u = "", var_z = "", var_aa = "", var_ab = "", var_ac = "", var_ad = "", var_ae = "", var_af = "";
+		string var_mys = "", var_r1 = "", var_ab = "", var_ad = "", var_ae = "", var_af = "";
 		try{
 			// The text box sits below the 240 × 170 picture that the menu handlers draw, starting
 			// at y 170.
@@ -428,7 +419,7 @@ public partial class b4p{
 		}
 	}
 	private string _cmbaperture_selectionchanged(string var_index, string var_value){
-		string var_y = "", var_x = "", var_apo = "", var_asm = "", var_asl = "", var_rp = "", var_lgpower = "", var_rtp = "";
+		string var_y = "", var_x = "", var_apo = "";
 		try{
 			var_apo = ((string[])var_apt)[_cmbaperture.SelectedIndex];
 			// A null entry becomes empty and is then read as 0.

@@ -1,11 +1,8 @@
 namespace Telnorel
 {
 	using System;
-	using System.Data;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using ControlsExDevice;
-	using Telnorel.EnhancedControls;
 	
 	public partial class b4p
 	{

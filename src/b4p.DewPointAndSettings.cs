@@ -4,7 +4,6 @@ namespace Telnorel
 	using Telnorel.EnhancedControls;
 	using System.Windows.Forms;
     using System.Drawing;
-	using Hashtable = System.Collections.Hashtable;
 
 
 	public partial class b4p : CEnhancedObject
@@ -348,10 +347,6 @@ namespace Telnorel
 			string var_ol = "";
 			string var_oh = "";
 			string var_a = "";
-			string var_f = "";
-			string var_cnt = "";
-			string var_ix = "";
-			string var_iy = "";
 			try {
 				if ((Convert.ToString((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "kogaku.ini"))), cul)).Equals("True", StringComparison.OrdinalIgnoreCase)) {
 					htStreams.Add("c2", new CStreamReader(System.IO.Path.Combine(b4pdir, "kogaku.ini"),System.Text.Encoding.UTF8));

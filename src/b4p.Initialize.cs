@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms; 
-using System.Resources;
 using System.Drawing;
 using Telnorel.EnhancedControls;
 namespace Telnorel

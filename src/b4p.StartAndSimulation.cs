@@ -407,7 +407,6 @@ namespace Telnorel
 		String _cmbcam_selectionchanged (String var_index,String var_value){
 		try
 		{
-			bool var_quit = false;
 			// Index "" or "0" is the Eyepiece entry and switches to eyepiece mode. Any other index
 			// switches to camera mode and disables the eyepiece-only controls.
 			switch (var_index){
@@ -420,7 +419,6 @@ namespace Telnorel
 					_cmdepl.Enabled = (bool.Parse("true"));
 					_cmdfov.Enabled = (bool.Parse("true"));
 					_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\eyepce1.gif"),(int)5,(int)140);
-					var_quit = true;
 					break;
 				default:
 					var_ccdcam = "true";
@@ -430,7 +428,6 @@ namespace Telnorel
 					_cmdepl.Enabled = (bool.Parse("false"));
 					_cmdfov.Enabled = (bool.Parse("false"));
 					_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\ccd.gif"),(int)5,(int)140);
-					var_quit = true;
 					break;
 			}
 			var_changes = "true";
