@@ -23,9 +23,9 @@ public partial class b4p{
 			// 21.6, log 1.334, result 9.35. At 50 % obstruction or more the log argument is zero
 			// or negative, so Math.Log10 returns -Infinity or NaN and the label shows that instead
 			// of throwing.
-			_labrealistic.Text = "  " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) + 2.512 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / (var_op=="" ? 0 : double.Parse(var_op, cul)) * 2 * (var_a=="" ? 0 : double.Parse(var_a, cul)) * (1-(var_c=="" ? 0 : double.Parse(var_c, cul)) * 2))).ToString(((string)"F2").ToLower(cul), cul);
+			_labrealistic.Text = "  " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) + 2.512 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / (var_op=="" ? 0 : double.Parse(var_op, cul)) * 2 * (var_a=="" ? 0 : double.Parse(var_a, cul)) * (1-(var_c=="" ? 0 : double.Parse(var_c, cul)) * 2))).ToString("F2", cul);
 			// The theoretical limit is 7.5 + 5·log10(aperture/10), so 100 mm gives 12.50.
-			_labtheoretic.Text = "  " + (7.5 + 5 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / 10)).ToString(((string)"F2").ToLower(cul), cul);
+			_labtheoretic.Text = "  " + (7.5 + 5 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / 10)).ToString("F2", cul);
 			return "";
 		}
 		catch(Exception var_e){
@@ -116,12 +116,12 @@ public partial class b4p{
 			// kilopixels. 1392 × 1040 = 1,447,680 gives "1.4 Megapixel", and 640 × 480 gives "307
 			// Kilopixel".
 			if((var_cpix=="" ? 0 : double.Parse(var_cpix, cul)) >= 1000000){
-				var_class = "Sensor class: " + ((var_cpix=="" ? 0 : double.Parse(var_cpix, cul)) / 1000000).ToString(((string)"N1").ToLower(cul), cul) + " Megapixel\r\n";
+				var_class = "Sensor class: " + ((var_cpix=="" ? 0 : double.Parse(var_cpix, cul)) / 1000000).ToString("N1", cul) + " Megapixel\r\n";
 			}
 			if((var_cpix=="" ? 0 : double.Parse(var_cpix, cul)) < 1000000){
-				var_class = "Sensor class: " + ((var_cpix=="" ? 0 : double.Parse(var_cpix, cul)) / 1000).ToString(((string)"N0").ToLower(cul), cul) + " Kilopixel\r\n";
+				var_class = "Sensor class: " + ((var_cpix=="" ? 0 : double.Parse(var_cpix, cul)) / 1000).ToString("N0", cul) + " Kilopixel\r\n";
 			}
-			var_class = var_class + "Pixel area: " + var_horl + " x " + var_verl + " pixels\r\n" + "Light area: " + var_ccdx + " x " + var_ccdy + "mm\r\n" + "Pixel size: " + var_pixx + " x " + var_pixy + '\x00b5'.ToString(cul) + "m\r\n" + "Line resolution: " + (var_res=="" ? 0 : double.Parse(var_res, cul)).ToString(((string)"N0").ToLower(cul), cul) + "l/mm\r\n";
+			var_class = var_class + "Pixel area: " + var_horl + " x " + var_verl + " pixels\r\n" + "Light area: " + var_ccdx + " x " + var_ccdy + "mm\r\n" + "Pixel size: " + var_pixx + " x " + var_pixy + "µm\r\n" + "Line resolution: " + (var_res=="" ? 0 : double.Parse(var_res, cul)).ToString("N0", cul) + "l/mm\r\n";
 			_labccd.Text = var_class;
 			var_locationgox = "120";
 			var_locationgoy = "185";
@@ -141,7 +141,7 @@ public partial class b4p{
 	}
 	private string _frmbasics_show(){
 		try{
-			_label50.Text = "T[" + '°'.ToString(cul) + "C]";
+			_label50.Text = "T[°C]";
 			// Raising a Minimum above the current Value lifts the Value to it, so the computations
 			// below get in-range inputs.
 			_numtemp.Minimum = -50;
@@ -283,7 +283,7 @@ public partial class b4p{
 				var_ab = ((var_fowx=="" ? 0 : double.Parse(var_fowx, cul)) / 2 * (var_af=="" ? 0 : double.Parse(var_af, cul))).ToString(cul);
 				var_mys = ((var_fowy=="" ? 0 : double.Parse(var_fowy, cul)) / 2 * (var_af=="" ? 0 : double.Parse(var_af, cul))).ToString(cul);
 				_frmperf.line(_frmperf.graphics, (int)((var_ad=="" ? 0 : double.Parse(var_ad, cul)) - (var_ab=="" ? 0 : double.Parse(var_ab, cul))), (int)((var_ae=="" ? 0 : double.Parse(var_ae, cul)) - (var_mys=="" ? 0 : double.Parse(var_mys, cul))), (int)((var_ad=="" ? 0 : double.Parse(var_ad, cul)) + (var_ab=="" ? 0 : double.Parse(var_ab, cul))), (int)((var_ae=="" ? 0 : double.Parse(var_ae, cul)) + (var_mys=="" ? 0 : double.Parse(var_mys, cul))), Color.FromArgb(-65536), true, false);
-				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fowx=="" ? 0 : double.Parse(var_fowx, cul) * 60).ToString(((string)"N2").ToLower(cul), cul) + " x " + (var_fowy=="" ? 0 : double.Parse(var_fowy, cul) * 60).ToString(((string)"N2").ToLower(cul), cul) + "'", 7, 3, 2, 400, 400, Color.FromArgb(-1));
+				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fowx=="" ? 0 : double.Parse(var_fowx, cul) * 60).ToString("N2", cul) + " x " + (var_fowy=="" ? 0 : double.Parse(var_fowy, cul) * 60).ToString("N2", cul) + "'", 7, 3, 2, 400, 400, Color.FromArgb(-1));
 			}
 			else{
 				// The radius is half the field times 80, so a 1° field gives 40 px.
@@ -292,15 +292,15 @@ public partial class b4p{
 				// A factor below 1 is labelled a reducer and one above 1 a barlow; exactly 1 adds
 				// nothing.
 				if((var_mu=="" ? 0 : double.Parse(var_mu, cul)) < 1)
-					var_r1 = " with reducer " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString(((string)"N2").ToLower(cul), cul) + "x";
+					var_r1 = " with reducer " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
 				if((var_mu=="" ? 0 : double.Parse(var_mu, cul)) > 1)
-					var_r1 = " with barlow " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString(((string)"N2").ToLower(cul), cul) + "x";
+					var_r1 = " with barlow " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
 				if(CompareEqual(var_mu, "1"))
 					var_r1 = "";
-				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fow=="" ? 0 : double.Parse(var_fow, cul)).ToString(((string)"N2").ToLower(cul), cul) + '°'.ToString(cul) + " " + (var_oc=="" ? 0 : double.Parse(var_oc, cul)).ToString(((string)"N0").ToLower(cul), cul) + "mm " + (var_pw=="" ? 0 : double.Parse(var_pw, cul)).ToString(((string)"N0").ToLower(cul), cul) + "x" + var_r1, 7, 3, 2, 400, 400, Color.FromArgb(-1));
+				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fow=="" ? 0 : double.Parse(var_fow, cul)).ToString("N2", cul) + "° " + (var_oc=="" ? 0 : double.Parse(var_oc, cul)).ToString("N0", cul) + "mm " + (var_pw=="" ? 0 : double.Parse(var_pw, cul)).ToString("N0", cul) + "x" + var_r1, 7, 3, 2, 400, 400, Color.FromArgb(-1));
 			}
 			// The menu is enabled only after a field has been drawn.
-			_mnuperf.Enabled = bool.Parse("true".ToLower(cul));
+			_mnuperf.Enabled = true;
 			return "";
 		}
 		catch(Exception var_e){
@@ -311,14 +311,14 @@ public partial class b4p{
 	private string _cmbteltype_selectionchanged(string var_index, string var_value){
 		string var_pid = "";
 		try{
-			_labmark.Left = (int)(double)_imgbuttcd.Left;
-			_imgbutted.Visible = bool.Parse("true".ToLower(cul));
-			_imgbuttsd.Visible = bool.Parse("true".ToLower(cul));
+			_labmark.Left = _imgbuttcd.Left;
+			_imgbutted.Visible = true;
+			_imgbuttsd.Visible = true;
 			// Indexes above 1 hide the two orientation buttons and pass "0". For 0 and 1 the id
 			// passed stays empty.
 			if((var_index=="" ? 0 : double.Parse(var_index, cul)) > 1){
-				_imgbutted.Visible = bool.Parse("false".ToLower(cul));
-				_imgbuttsd.Visible = bool.Parse("false".ToLower(cul));
+				_imgbutted.Visible = false;
+				_imgbuttsd.Visible = false;
 				var_pid = "0";
 			}
 			_placeorientationimage(var_pid);
@@ -345,10 +345,10 @@ public partial class b4p{
 	}
 	private string _cmdtransitstop_click(){
 		try{
-			_timertransit.Enabled = bool.Parse("false".ToLower(cul));
+			_timertransit.Enabled = false;
 			// Re-enabling the spinner lets the transit value be edited again after the timer
 			// stops.
-			_numtransit.Enabled = bool.Parse("true".ToLower(cul));
+			_numtransit.Enabled = true;
 			return "";
 		}
 		catch(Exception var_e){
@@ -393,7 +393,7 @@ public partial class b4p{
 	private string _imgbuttep_click(){
 		string var_pid = "";
 		try{
-			_labmark.Left = (int)(double)_imgbuttep.Left;
+			_labmark.Left = _imgbuttep.Left;
 			var_pid = "1";
 			_placeorientationimage(var_pid);
 			_labimager.Text = " Eyepiece only";
@@ -407,7 +407,7 @@ public partial class b4p{
 	private string _imgbuttcd_click(){
 		string var_pid = "";
 		try{
-			_labmark.Left = (int)(double)_imgbuttcd.Left;
+			_labmark.Left = _imgbuttcd.Left;
 			var_pid = "0";
 			_placeorientationimage(var_pid);
 			_labimager.Text = " Camera on focal plane";
@@ -431,12 +431,12 @@ public partial class b4p{
 			_frmaperture.drawImage(_frmaperture.graphics, this.Other.GetBitmapFromString("aperture/s" + ((string[])var_apt)[_cmbaperture.SelectedIndex] + "mm.gif"), 128, 20, 233, 125);
 			var_y = "\r\n THEORETICAL PERFORMANCE:\r\n";
 			// Maximum magnification is aperture/0.63, so 100 mm gives 159x.
-			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * new DDouble(2)) / 100).ToString(((string)"N0").ToLower(cul), cul) + " cm" + '²'.ToString(cul) + "\r\n";
+			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString("N0", cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * new DDouble(2)) / 100).ToString("N0", cul) + " cm²\r\n";
 			// Light gathering power is (aperture/7)², so 100 mm gives 204x.
-			var_y = var_y + " Light gathering power: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7 * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7)).ToString(((string)"N0").ToLower(cul), cul) + "x\r\n";
-			var_y = var_y + " Limiting magnitude: " + (7.5 + 5 * Math.Log10((var_x=="" ? 0 : double.Parse(var_x, cul)) / 10)).ToString(((string)"N1").ToLower(cul), cul) + " mv\r\n";
+			var_y = var_y + " Light gathering power: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7 * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7)).ToString("N0", cul) + "x\r\n";
+			var_y = var_y + " Limiting magnitude: " + (7.5 + 5 * Math.Log10((var_x=="" ? 0 : double.Parse(var_x, cul)) / 10)).ToString("N1", cul) + " mv\r\n";
 			// Resolution is 115.824/aperture in arcseconds, so 100 mm gives 1.16".
-			var_y = var_y + " Resolution power: " + (115.824005 / (var_x=="" ? 0 : double.Parse(var_x, cul))).ToString(((string)"N2").ToLower(cul), cul) + '"'.ToString(cul) + "\r\n";
+			var_y = var_y + " Resolution power: " + (115.824005 / (var_x=="" ? 0 : double.Parse(var_x, cul))).ToString("N2", cul) + "\"\r\n";
 			_labap.Text = var_y;
 			var_y = "";
 			return "";

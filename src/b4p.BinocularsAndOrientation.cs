@@ -24,7 +24,7 @@ namespace Telnorel {
             try {
                 // Pixel size is seeing × focal length / 20.5, rounded to a whole number. For
                 // example, 2" seeing at 1025 mm gives 100. An empty seeing gives 0.
-                _numpixelsize.Value = (decimal)(int)System.Math.Round((((var_seeing == "" ? 0 : double.Parse(var_seeing, cul)) * ((double)_numfocallength.Value)) / 20.5), 0);
+                _numpixelsize.Value = (int)System.Math.Round((((var_seeing == "" ? 0 : double.Parse(var_seeing, cul)) * ((double)_numfocallength.Value)) / 20.5), 0);
                 // This runs after the pixel size is written, so the derived resolution uses the
                 // new value.
                 _calpixres();
@@ -58,10 +58,10 @@ namespace Telnorel {
                 var_changes = "true";
                 // The text box is shrunk only when taller than 230. It is then moved to a fixed
                 // top so that it sits below the drawn field circle.
-                if (((Control)_txtb).Height > 230) {
-                    ((Control)_txtb).Height = 82;
+                if (_txtb.Height > 230) {
+                    _txtb.Height = 82;
                 }
-                ((Control)_txtb).Top = 188;
+                _txtb.Top = 188;
                 // All catalogue cells come back as strings and are parsed with cul. An empty cell
                 // counts as 0. Division by a zero magnification or objective gives infinity or NaN
                 // in double arithmetic and does not throw.
@@ -79,13 +79,13 @@ namespace Telnorel {
                 var_mag3 = var_p2[0] == 'd' ? 
                 	((int)(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))))).ToString(var_p, cul) : 
                 	((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString(var_p, cul);
-                _frmbino.line(_frmbino.foreGraphics, (int)0, (int)35, (int)240, (int)(35 + 180), Color.FromArgb((int)(int)Color.FromArgb((int)4, (int)4, (int)4).ToArgb()), true, true);
+                _frmbino.line(_frmbino.foreGraphics, 0, 35, 240, 35 + 180, Color.FromArgb(4, 4, 4), true, true);
                 // Both circles use a radius of 24 px per degree of half the true field. For
                 // example, 6° gives a 72 px radius around (120,114). The filled black circle is
                 // drawn first and the outline second, so the outline stays visible.
-                _frmbino.circle(_frmbino.foreGraphics, (int)120, (int)114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.FromArgb(-16777216), true);
-                _frmbino.circle(_frmbino.foreGraphics, (int)120, (int)114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.FromArgb(-16776961), false);
-                _frmbino.drawString(_frmbino.graphics, ("FOV " + var_rplus + '°'.ToString(cul)), 7, (int)3, (int)25, (int)400, (int)400, Color.FromArgb(-1));
+                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.FromArgb(-16777216), true);
+                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.FromArgb(-16776961), false);
+                _frmbino.drawString(_frmbino.graphics, "FOV " + var_rplus + "°", 7, 3, 25, 400, 400, Color.FromArgb(-1));
                 var_p = ("Objective: " + var_fl + "mm\r\n");
                 var_p = (var_p + ("Magnification: " + var_mag + "x\r\n"));
                 var_p = (var_p + ("Exit pupil: " + var_mag3 + "mm\r\n"));
@@ -100,11 +100,11 @@ namespace Telnorel {
                 var_p = (var_p + ((var_mag6[0] == 'd') ? 
                 	((int)(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))) * new DDouble(2d))).ToString(var_mag6, cul) : 
                 	(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))) * new DDouble(2d)).ToString(var_mag6, cul)) + "\r\n");
-                var_p = (var_p + ("True FOV: " + var_rplus + '°'.ToString(cul) + "\r\n"));
+                var_p = (var_p + ("True FOV: " + var_rplus + "°\r\n"));
                 // Apparent field is true field × magnification. For example, 6.5° × 8 = 52°.
                 var_p = (var_p + ("Apparent FOV: " + ((var_mag6[0] == 'd') ? 
                 	((int)((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul)))).ToString(var_mag6, cul) : 
-                	((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString(var_mag6, cul)) + '°'.ToString(cul) + "\r\n"));
+                	((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString(var_mag6, cul)) + "°\r\n"));
                 var_p3 = "N0".ToLower(cul);
                 var_mag5 = var_p3;
                 // Linear field is the sine of true FOV / var_rad, times 1000, shown per 1000 m. An
@@ -137,13 +137,13 @@ namespace Telnorel {
                 // 2.3". An objective of 0 gives infinity.
                 var_p = (var_p + ((var_p4[0] == 'd') ? 
                 	((int)(115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul)))).ToString(var_p4, cul) : 
-                	(115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul))).ToString(var_p4, cul)) + '"'.ToString(cul) + "\r\n");
+                	(115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul))).ToString(var_p4, cul)) + "\"\r\n");
                 // The same "-999" marker omits near focus.
                 if (!CompareEqual(var_p5, "-999")) {
                     var_p = (var_p + ("Near focus: " + var_p5 + "m\r\n"));
                 }
                 var_p = (var_p + ("Weight: " + var_p6 + "gr\r\n\r\n"));
-                ((Control)_txtb).Text = var_p;
+                _txtb.Text = var_p;
                 return "";
             }
             catch (Exception e){ ShowError(e, "_cmbbino_selectionchanged");
@@ -162,10 +162,10 @@ namespace Telnorel {
         }
         private string _cmdselectscope_click() {
             try {
-                ((Control)_txtscope).Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[0].MappingName, (int)((double)(int)this._tblsco.CurrentCell.RowNumber), true));
-                ((Control)_txtap).Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[1].MappingName, (int)((double)(int)this._tblsco.CurrentCell.RowNumber), true));
-                ((Control)_txtfl).Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[2].MappingName, (int)((double)(int)this._tblsco.CurrentCell.RowNumber), true));
-                ((Control)_txtobs).Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[4].MappingName, (int)((double)(int)this._tblsco.CurrentCell.RowNumber), true));
+                _txtscope.Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[0].MappingName, this._tblsco.CurrentCell.RowNumber, true));
+                _txtap.Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[1].MappingName, this._tblsco.CurrentCell.RowNumber, true));
+                _txtfl.Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[2].MappingName, this._tblsco.CurrentCell.RowNumber, true));
+                _txtobs.Text = ((string)_tblsco.GetCell(this._tblsco.TableStyles[0].GridColumnStyles[4].MappingName, this._tblsco.CurrentCell.RowNumber, true));
                 // The flag is set only after all four fields are filled. A failing cell read
                 // leaves it unchanged.
                 var_changes = "true";
@@ -180,7 +180,7 @@ namespace Telnorel {
             try {
                 // The focal length is taken from var_lensfl at the selected index. A null or empty
                 // entry becomes 0. An index outside the array throws and is reported by ShowError.
-                _numobjfl.Value = ((int)(((string)(var_p1 = ((string[])var_lensfl)[(int)(var_index == "" ? 0 : double.Parse(var_index, cul))])) == null ? 0 : double.Parse((var_p1 == "" ? "0" : var_p1), cul)));
+                _numobjfl.Value = ((int)(((var_p1 = ((string[])var_lensfl)[(int)(var_index == "" ? 0 : double.Parse(var_index, cul))])) == null ? 0 : double.Parse((var_p1 == "" ? "0" : var_p1), cul)));
                 return "";
             }
             catch (Exception e){ ShowError(e, "_cmbcamlens_selectionchanged");
@@ -212,7 +212,7 @@ namespace Telnorel {
             try {
                 // The image path comes from var_ori, with the row taken from the telescope type
                 // and the column from var_j. A null entry becomes "".
-                _frmorientation.drawImage(_frmorientation.graphics, (Bitmap)Other.GetBitmapFromString((object)(var_p1 = ((string[,])var_ori)[(int)((double)(int)((System.Windows.Forms.ListControl)_cmbteltype).SelectedIndex), (int)(var_j == "" ? 0 : double.Parse(var_j, cul))]) == null ? "" : var_p1), (int)0, (int)40, (int)240, (int)180);
+                _frmorientation.drawImage(_frmorientation.graphics, Other.GetBitmapFromString((var_p1 = ((string[,])var_ori)[_cmbteltype.SelectedIndex, (int)(var_j == "" ? 0 : double.Parse(var_j, cul))]) == null ? "" : var_p1), 0, 40, 240, 180);
                 return "";
             }
             catch (Exception e){ ShowError(e, "_placeorientationimage");
@@ -231,13 +231,13 @@ namespace Telnorel {
         private string _frmorientation_show() {
             try {
                 _cmbteltype.Items.Clear();
-                _cmbteltype.Items.Add((object)"Refractor");
-                _cmbteltype.Items.Add((object)"Cassegrain");
-                _cmbteltype.Items.Add((object)"Newtonian Reflector");
-                _imgbuttcd.MyBitmap = ((Bitmap)Other.GetBitmapFromString("images/cd.gif"));
-                _imgbuttep.MyBitmap = ((Bitmap)Other.GetBitmapFromString("images/ep.gif"));
-                _imgbuttsd.MyBitmap = ((Bitmap)Other.GetBitmapFromString("images/sd.gif"));
-                _imgbutted.MyBitmap = ((Bitmap)Other.GetBitmapFromString("images/ed.gif"));
+                _cmbteltype.Items.Add("Refractor");
+                _cmbteltype.Items.Add("Cassegrain");
+                _cmbteltype.Items.Add("Newtonian Reflector");
+                _imgbuttcd.MyBitmap = Other.GetBitmapFromString("images/cd.gif");
+                _imgbuttep.MyBitmap = Other.GetBitmapFromString("images/ep.gif");
+                _imgbuttsd.MyBitmap = Other.GetBitmapFromString("images/sd.gif");
+                _imgbutted.MyBitmap = Other.GetBitmapFromString("images/ed.gif");
                 ((string[,])var_ori)[0, 0] = "images/r0.jpg";
                 ((string[,])var_ori)[0, 1] = "images/r3.jpg";
                 ((string[,])var_ori)[0, 2] = "images/r1.jpg";

@@ -110,7 +110,7 @@ namespace Telnorel
 				dif = (Math.Abs(((var_seeing == "")?0:Double.Parse(var_seeing, cul)) - ((ras == "")?0:Double.Parse(ras, cul)))).ToString(cul);
 				
 				// The first branch is always taken, so the value is shown with two decimals.
-				_label69.Text = "Pixel resolution: " + ((("N2".ToLower(cul)[0] != 'd')) ? ((ras == "")?0:Double.Parse(ras, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((ras == "")?0:Double.Parse(ras, cul))).ToString(style, cul)) + '"'.ToString(cul);
+				_label69.Text = "Pixel resolution: " + ((("N2".ToLower(cul)[0] != 'd')) ? ((ras == "")?0:Double.Parse(ras, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((ras == "")?0:Double.Parse(ras, cul))).ToString(style, cul)) + "\"";
 				
 				// The three bands cover every dif: up to 0.25 is green, above 0.25 up to 0.5 is
 				// yellow, above 0.5 is red. Exactly one LED image is set.
@@ -172,29 +172,29 @@ namespace Telnorel
 			
 			try
 			{
-				_numobjfl.Minimum = (Decimal)3;
+				_numobjfl.Minimum = 3;
 				_cmbcamlens.Items.Clear();
 				// Each combo entry and var_lensfl share the same index, so both lists must be
 				// edited together.
-				_cmbcamlens.Items.Add((Object) "14mm");
+				_cmbcamlens.Items.Add("14mm");
 				((String[]) var_lensfl)[0] = "14";
-				_cmbcamlens.Items.Add((Object) "28mm");
+				_cmbcamlens.Items.Add("28mm");
 				((String[]) var_lensfl)[1] = "28";
-				_cmbcamlens.Items.Add((Object) "35mm");
+				_cmbcamlens.Items.Add("35mm");
 				((String[]) var_lensfl)[2] = "35";
-				_cmbcamlens.Items.Add((Object) "50mm");
+				_cmbcamlens.Items.Add("50mm");
 				((String[]) var_lensfl)[3] = "50";
-				_cmbcamlens.Items.Add((Object) "85mm");
+				_cmbcamlens.Items.Add("85mm");
 				((String[]) var_lensfl)[4] = "85";
-				_cmbcamlens.Items.Add((Object) "135mm");
+				_cmbcamlens.Items.Add("135mm");
 				((String[]) var_lensfl)[5] = "135";
-				_cmbcamlens.Items.Add((Object) "200mm");
+				_cmbcamlens.Items.Add("200mm");
 				((String[]) var_lensfl)[6] = "200";
-				_cmbcamlens.Items.Add((Object) "300mm");
+				_cmbcamlens.Items.Add("300mm");
 				((String[]) var_lensfl)[7] = "300";
-				_cmbcamlens.Items.Add((Object) "400mm");
+				_cmbcamlens.Items.Add("400mm");
 				((String[]) var_lensfl)[8] = "400";
-				_cmbcamlens.Items.Add((Object) "500mm");
+				_cmbcamlens.Items.Add("500mm");
 				((String[]) var_lensfl)[9] = "500";
 				
 				// Default is the second entry, 28mm.
@@ -206,7 +206,7 @@ namespace Telnorel
 				// parses as 0, so row i always reads row i.
 				for (Double i = 0; i <= _tblccd.dataTable.DefaultView.Count - 1; i = i + 1, j = i.ToString(cul))
 				{
-					_cmbccdobj.Items.Add((Object) (String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)((j == "")?0:Double.Parse(j, cul)), true));
+					_cmbccdobj.Items.Add((String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)((j == "")?0:Double.Parse(j, cul)), true));
 				}
 				
 				// With an empty camera table this throws, because index 0 does not exist, and the
@@ -229,8 +229,8 @@ namespace Telnorel
 			
 			try
 			{
-				_label67.Text = "Pixel size [" + 'µ'.ToString(cul) + "m]";
-				_label66.Text = "Seeing [" + '"'.ToString(cul) + "]";
+				_label67.Text = "Pixel size [µm]";
+				_label66.Text = "Seeing [\"]";
 				
 				_txtps.Font = new Font(_txtps.Font.Name, 9F, _txtps.Font.Style);
 				_txtsee.Font = new Font(_txtsee.Font.Name, 9F, _txtsee.Font.Style);
@@ -245,20 +245,20 @@ namespace Telnorel
 				}
 				
 				
-				_numseeing.Minimum = (Decimal)10;
+				_numseeing.Minimum = 10;
 				
 				// Stores 75% of the control value divided by 10. Example: 20 gives 2 - 0.5 = 1.5.
 				var_seeing = ((Double)_numseeing.Value / 10 - 0.25 * (Double)_numseeing.Value / 10).ToString(cul);
 				
-				_numpixelsize.Minimum = (Decimal)5;
+				_numpixelsize.Minimum = 5;
 				
-				_numfocallength.Minimum = (Decimal)50;
+				_numfocallength.Minimum = 50;
 				
 				_cmbccdmatch.Items.Clear();
 				
 				for (Double i = 0; i <= _tblccd.dataTable.DefaultView.Count - 1; i = i + 1, j = i.ToString(cul))
 				{
-					_cmbccdmatch.Items.Add((Object) (String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)((j == "")?0:Double.Parse(j, cul)), true));
+					_cmbccdmatch.Items.Add((String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)((j == "")?0:Double.Parse(j, cul)), true));
 				}
 				
 				// With an empty camera table this throws and the error goes to ShowError.
@@ -303,25 +303,25 @@ namespace Telnorel
 				_cmbaperture.Items.Clear();
 				// Each combo entry and var_apt share the same index, so both lists must be edited
 				// together.
-				_cmbaperture.Items.Add((Object) "60mm (2.4 inch)");
+				_cmbaperture.Items.Add("60mm (2.4 inch)");
 				((String[]) var_apt)[0] = "60";
-				_cmbaperture.Items.Add((Object) "90mm (3.5 inch)");
+				_cmbaperture.Items.Add("90mm (3.5 inch)");
 				((String[]) var_apt)[1] = "90";
-				_cmbaperture.Items.Add((Object) "100mm (4 inch)");
+				_cmbaperture.Items.Add("100mm (4 inch)");
 				((String[]) var_apt)[2] = "100";
-				_cmbaperture.Items.Add((Object) "130mm (5 inch)");
+				_cmbaperture.Items.Add("130mm (5 inch)");
 				((String[]) var_apt)[3] = "130";
-				_cmbaperture.Items.Add((Object) "150mm (6 inch)");
+				_cmbaperture.Items.Add("150mm (6 inch)");
 				((String[]) var_apt)[4] = "150";
-				_cmbaperture.Items.Add((Object) "200mm (8 inch)");
+				_cmbaperture.Items.Add("200mm (8 inch)");
 				((String[]) var_apt)[5] = "200";
-				_cmbaperture.Items.Add((Object) "250mm (10 inch)");
+				_cmbaperture.Items.Add("250mm (10 inch)");
 				((String[]) var_apt)[6] = "250";
-				_cmbaperture.Items.Add((Object) "300mm (12 inch)");
+				_cmbaperture.Items.Add("300mm (12 inch)");
 				((String[]) var_apt)[7] = "300";
-				_cmbaperture.Items.Add((Object) "350mm (14 inch)");
+				_cmbaperture.Items.Add("350mm (14 inch)");
 				((String[]) var_apt)[8] = "350";
-				_cmbaperture.Items.Add((Object) "400mm (16 inch)");
+				_cmbaperture.Items.Add("400mm (16 inch)");
 				((String[]) var_apt)[9] = "400";
 				
 				// Default is the fourth entry, 130mm.
@@ -361,7 +361,7 @@ namespace Telnorel
 				// The FOV control holds ten times the degree value. Example: 65 at 8x gives 6.5 *
 				// 8 = 52.
 				_labbinodisplay.Text = Math.Round((Double)_numbinofov.Value / 10 * (Double)_numbinomag.Value, 1).ToString(cul);
-				_labbinounit.Text = "Apparent FOV [" +'°'.ToString(cul) + "]";
+				_labbinounit.Text = "Apparent FOV [°]";
 				return "";
 			}
 				catch (System.Exception exception_1)
@@ -443,7 +443,7 @@ namespace Telnorel
 		{
 			try
 			{
-				MessageBox.Show("Red: unmatched\r\nYellow: acceptable match\r\nGreen: ideal match", " CCD Matching", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+				MessageBox.Show("Red: unmatched\r\nYellow: acceptable match\r\nGreen: ideal match", " CCD Matching", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 				return "";
 			}
 				catch (System.Exception exception_1)
@@ -578,9 +578,9 @@ namespace Telnorel
 				
 				_frmccdobjective.line(this._frmccdobjective.graphics, (Int32)(120 - ((halfx == "") ? 0 : Double.Parse(halfx, cul))), (Int32)(124 - ((halfy == "") ? 0 : Double.Parse(halfy, cul))), (Int32)(120 + ((halfx == "") ? 0 : Double.Parse(halfx, cul))), (Int32)(124 + ((halfy == "") ? 0 : Double.Parse(halfy, cul))), Color.Red, true, false);
 				
-				_frmccdobjective.drawString(this._frmccdobjective.graphics, "FOV = " + var_fov + '°'.ToString(cul), 7, 6, 24, 400, 400, Color.White);
-				_frmccdobjective.drawString(this._frmccdobjective.graphics, "CCD FOV: " + ((("N2".ToLower(cul)[0] != 'd')) ? ((rad == "")?0:Double.Parse(rad, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((rad == "")?0:Double.Parse(rad, cul))).ToString(style, cul)) + " x " + ((("N2".ToLower(cul)[0] != 'd')) ? ((rady == "")?0:Double.Parse(rady, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((rady == "")?0:Double.Parse(rady, cul))).ToString(style, cul)) + '°'.ToString(cul) + " (" + ((("N1".ToLower(cul)[0] != 'd')) ? ((diag == "")?0:Double.Parse(diag, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((diag == "")?0:Double.Parse(diag, cul))).ToString(style, cul)) + '°'.ToString(cul) + " across)", 7, 6, 34, 400, 400, Color.White);
-				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Resolution: " + ((("N1".ToLower(cul)[0] != 'd')) ? ((resx == "")?0:Double.Parse(resx, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((resx == "")?0:Double.Parse(resx, cul))).ToString(style, cul)) + " x " + ((("N1".ToLower(cul)[0] != 'd')) ? ((resy == "")?0:Double.Parse(resy, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((resy == "")?0:Double.Parse(resy, cul))).ToString(style, cul)) + '"'.ToString(cul) + "/pixel", 7, 6, 44, 400, 400, Color.White);
+				_frmccdobjective.drawString(this._frmccdobjective.graphics, "FOV = " + var_fov + "°", 7, 6, 24, 400, 400, Color.White);
+				_frmccdobjective.drawString(this._frmccdobjective.graphics, "CCD FOV: " + ((("N2".ToLower(cul)[0] != 'd')) ? ((rad == "")?0:Double.Parse(rad, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((rad == "")?0:Double.Parse(rad, cul))).ToString(style, cul)) + " x " + ((("N2".ToLower(cul)[0] != 'd')) ? ((rady == "")?0:Double.Parse(rady, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((rady == "")?0:Double.Parse(rady, cul))).ToString(style, cul)) + "°" + " (" + ((("N1".ToLower(cul)[0] != 'd')) ? ((diag == "")?0:Double.Parse(diag, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((diag == "")?0:Double.Parse(diag, cul))).ToString(style, cul)) + "°" + " across)", 7, 6, 34, 400, 400, Color.White);
+				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Resolution: " + ((("N1".ToLower(cul)[0] != 'd')) ? ((resx == "")?0:Double.Parse(resx, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((resx == "")?0:Double.Parse(resx, cul))).ToString(style, cul)) + " x " + ((("N1".ToLower(cul)[0] != 'd')) ? ((resy == "")?0:Double.Parse(resy, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((resy == "")?0:Double.Parse(resy, cul))).ToString(style, cul)) + "\"" + "/pixel", 7, 6, 44, 400, 400, Color.White);
 				// Example: sensor width 36 and focal length 50 give 1000 * 36 / 36 / 50 = 20 s.
 				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Unguided exposure: " + ((("N1".ToLower(cul)[0] != 'd')) ? (1000 * ((var_ccdx == "")?0:Double.Parse(var_ccdx, cul)) / 36 / ((ofl == "")?0:Double.Parse(ofl, cul))).ToString(style = "N1".ToLower(cul), cul) : ((int)(1000 * ((var_ccdx == "")?0:Double.Parse(var_ccdx, cul)) / 36 / ((ofl == "")?0:Double.Parse(ofl, cul)))).ToString(style, cul)) + " s x cos(decl) max.", 7, 6, 215, 400, 400, Color.White);
 

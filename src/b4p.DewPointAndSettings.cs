@@ -26,7 +26,7 @@ namespace Telnorel
 				var_ds1 = Convert.ToString(_numtemp.Value, cul);
 				// The rest of the method works in Celsius, so a Fahrenheit reading is converted
 				// first: 68 °F gives (68 - 32) / 1.8 = 20 °C.
-				if ((Convert.ToString((_chkfht.Checked), cul)).Equals("True", StringComparison.OrdinalIgnoreCase)) {
+				if (_chkfht.Checked) {
 					var_ds1 = Convert.ToString((((var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) - 32) / 1.8),cul);
 				}
 				var_mu = Convert.ToString(_numrh.Value, cul);
@@ -37,7 +37,7 @@ namespace Telnorel
 				// zero or less gives a log of -infinity or NaN, and that result is displayed as it
 				// is.
 				var_dpx = Convert.ToString((((0.66077 - Math.Log10(var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul))) * 237.3) / (Math.Log10(var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul)) - 8.16077)), cul);
-				if ((Convert.ToString((_chkfht.Checked), cul)).Equals("True", StringComparison.OrdinalIgnoreCase)) {
+				if (_chkfht.Checked) {
 					var_ds2 = Convert.ToString((((var_dpx == "" ? 0.0 : double.Parse(var_dpx, cul)) * 1.8) + 32), cul);
 					var_te = ("N1").ToLower(cul);
 					_labbasdew.Text = var_te[0] != 'd' ? (var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul)).ToString(var_te, cul) : ((int)(var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul))).ToString(var_te, cul);
@@ -93,11 +93,11 @@ namespace Telnorel
 				// The reducer or Barlow factor scales the native focal length, so every figure
 				// below uses the effective focal length. For example, 1250 mm × 0.5 = 625 mm.
 				var_mu = Convert.ToString(_cmbred.Items[_cmbred.SelectedIndex], cul);
-				var_ap = ((CEnhancedTextBox)_txtap).Text;
-				var_fl = Convert.ToString(((double.Parse(((CEnhancedTextBox)_txtfl).Text, cul)) * ((var_mu == "" ? 0.0 : double.Parse(var_mu, cul)))), cul);
-				var_oc = ((CEnhancedTextBox)_txtoc).Text;
-				var_fo = ((CEnhancedTextBox)_txtfov).Text;
-				var_ob = Convert.ToString((double.Parse(((CEnhancedTextBox)_txtobs).Text, cul) * 0.01), cul);
+				var_ap = _txtap.Text;
+				var_fl = Convert.ToString(((double.Parse(_txtfl.Text, cul)) * ((var_mu == "" ? 0.0 : double.Parse(var_mu, cul)))), cul);
+				var_oc = _txtoc.Text;
+				var_fo = _txtfov.Text;
+				var_ob = Convert.ToString((double.Parse(_txtobs.Text, cul) * 0.01), cul);
 				// Converts the obstruction percentage to a factor of 1 - 2·(percent/100). For
 				// example, 20 % gives 0.6, and 50 % or more gives zero or a negative factor.
 				var_ob = Convert.ToString(((1 - ((var_ob == "" ? 0.0 : double.Parse(var_ob, cul)) * 2))), cul);
@@ -107,14 +107,14 @@ namespace Telnorel
 				// (10 × 0.00055) ≈ 182 per mm. An empty aperture makes N infinite, and the result
 				// becomes 0.
 				var_linres = Convert.ToString((1 / ((var_fr == "" ? 0.0 : double.Parse(var_fr, cul)) * (var_lambda == "" ? 0.0 : double.Parse(var_lambda, cul)))), cul);
-				if ((Convert.ToString((var_ccdcam), cul)).Equals("True", StringComparison.OrdinalIgnoreCase)) {
+				if (var_ccdcam.Equals("True", StringComparison.OrdinalIgnoreCase)) {
 					// Camera-table rows are addressed as SelectedIndex - 1, because combo entry 0
 					// has no row. In this branch var_ccdcam is expected to be true only for
 					// entries 1 and above.
-					var_ccdx = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[1].MappingName, (int) (_cmbcam.SelectedIndex - 1), true);
-					var_ccdy = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[2].MappingName, (int) (_cmbcam.SelectedIndex - 1), true);
-					var_pixx = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[3].MappingName, (int) (_cmbcam.SelectedIndex - 1), true);
-					var_pixy = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[4].MappingName, (int) (_cmbcam.SelectedIndex - 1), true);
+					var_ccdx = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[1].MappingName, _cmbcam.SelectedIndex - 1, true);
+					var_ccdy = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[2].MappingName, _cmbcam.SelectedIndex - 1, true);
+					var_pixx = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[3].MappingName, _cmbcam.SelectedIndex - 1, true);
+					var_pixy = (string) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[4].MappingName, _cmbcam.SelectedIndex - 1, true);
 					// Uses the pixel diagonal. For example, 6 × 8 gives sqrt(36 + 64) = 10.
 					var_ccdr = Convert.ToString(Math.Sqrt((((var_pixx == "" ? 0.0 : double.Parse(var_pixx, cul)) * (var_pixx == "" ? 0.0 : double.Parse(var_pixx, cul))) + ((var_pixy == "" ? 0.0 : double.Parse(var_pixy, cul)) * (var_pixy == "" ? 0.0 : double.Parse(var_pixy, cul))))), cul);
 					// var_rad multiplies radians here and divides degrees in the transit and
@@ -196,12 +196,12 @@ namespace Telnorel
 				// Hashtable.Add throws if "c1" is already present, so the stream must be removed
 				// again at the end.
 				htStreams.Add("c1", new CStreamWriter(System.IO.Path.Combine(b4pdir, "kogaku.ini"),false,System.Text.Encoding.UTF8));
-				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(((CEnhancedTextBox)_txtscope).Text);
-				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(((CEnhancedTextBox)_txtap).Text);
-				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(((CEnhancedTextBox)_txtfl).Text);
-				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(((CEnhancedTextBox)_txtoc).Text);
-				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(((CEnhancedTextBox)_txtfov).Text);
-				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(((CEnhancedTextBox)_txtobs).Text);
+				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(_txtscope.Text);
+				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(_txtap.Text);
+				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(_txtfl.Text);
+				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(_txtoc.Text);
+				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(_txtfov.Text);
+				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(_txtobs.Text);
 				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(Convert.ToString(_cmbcam.SelectedIndex, cul));
 				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(Convert.ToString(_cmbred.SelectedIndex, cul));
 				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(Convert.ToString(_cmbbino.SelectedIndex, cul));
@@ -240,8 +240,8 @@ namespace Telnorel
 			string var_ls = "";
 			try {
 				var_mu = Convert.ToString(_cmbred.Items[_cmbred.SelectedIndex], cul);
-				var_fl = ((CEnhancedTextBox)_txtfl).Text;
-				var_oc = ((CEnhancedTextBox)_txtoc).Text;
+				var_fl = _txtfl.Text;
+				var_oc = _txtoc.Text;
 				// Magnification is worked out here from the text fields and the reducer factor.
 				// For example, 1250 × 1 / 14 ≈ 89×.
 				var_pw = Convert.ToString((((var_fl == "" ? 0.0 : double.Parse(var_fl, cul)) * (var_mu == "" ? 0.0 : double.Parse(var_mu, cul))) / (var_oc == "" ? 0.0 : double.Parse(var_oc, cul))), cul);
@@ -265,7 +265,7 @@ namespace Telnorel
 			string var_tem1 = "";
 			try {
 				var_tem1 = Convert.ToString(_numtemp.Value, cul);
-				if ((Convert.ToString((_chkfht.Checked), cul)).Equals("True", StringComparison.OrdinalIgnoreCase)) {
+				if (_chkfht.Checked) {
 					// Minimum and Maximum are set before Value, because the converted value can
 					// lie outside the old range. The ranges -58..122 °F and -50..50 °C are the
 					// same span.
@@ -348,14 +348,14 @@ namespace Telnorel
 			string var_oh = "";
 			string var_a = "";
 			try {
-				if ((Convert.ToString((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "kogaku.ini"))), cul)).Equals("True", StringComparison.OrdinalIgnoreCase)) {
+				if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "kogaku.ini"))) {
 					htStreams.Add("c2", new CStreamReader(System.IO.Path.Combine(b4pdir, "kogaku.ini"),System.Text.Encoding.UTF8));
-					((CEnhancedTextBox)_txtscope).Text = (((var_s = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_s);
-					((CEnhancedTextBox)_txtap).Text = (((var_b = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_b);
-					((CEnhancedTextBox)_txtfl).Text = (((var_tc = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_tc);
-					((CEnhancedTextBox)_txtoc).Text = (((var_ol = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_ol);
-					((CEnhancedTextBox)_txtfov).Text = (((var_oh = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_oh);
-					((CEnhancedTextBox)_txtobs).Text = (((var_a = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_a);
+					_txtscope.Text = (((var_s = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_s);
+					_txtap.Text = (((var_b = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_b);
+					_txtfl.Text = (((var_tc = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_tc);
+					_txtoc.Text = (((var_ol = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_ol);
+					_txtfov.Text = (((var_oh = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_oh);
+					_txtobs.Text = (((var_a = ((System.IO.StreamReader)htStreams["c2"]).ReadLine()) == null) ? "@eof@" : var_a);
 					// The index lines are parsed directly, so a missing line throws and the error
 					// goes to ShowError. The catch below then closes the stream and frees "c2".
 					_cmbcam.SelectedIndex = (int) double.Parse(((System.IO.StreamReader)htStreams["c2"]).ReadLine(), cul);
@@ -369,12 +369,12 @@ namespace Telnorel
 					var_changes = "false";
 
 				} else {
-					((CEnhancedTextBox)_txtscope).Text = "My Scope";
-					((CEnhancedTextBox)_txtap).Text = "125";
-					((CEnhancedTextBox)_txtfl).Text = "1250";
-					((CEnhancedTextBox)_txtoc).Text = "14";
-					((CEnhancedTextBox)_txtfov).Text = "65";
-					((CEnhancedTextBox)_txtobs).Text = "0";
+					_txtscope.Text = "My Scope";
+					_txtap.Text = "125";
+					_txtfl.Text = "1250";
+					_txtoc.Text = "14";
+					_txtfov.Text = "65";
+					_txtobs.Text = "0";
 					_cmbcam.SelectedIndex = 0;
 					// Index 7 is the default reducer entry.
 					_cmbred.SelectedIndex = 7;
@@ -398,8 +398,8 @@ namespace Telnorel
 				// runs.
 				var_cosstar = Convert.ToString(Math.Cos(((double)_numtransit.Value / (var_rad == "" ? 0.0 : double.Parse(var_rad, cul)))), cul);
 				var_elapse = "0";
-				_numtransit.Enabled = bool.Parse("FALSE".ToLower(cul));
-				_timertransit.Enabled = bool.Parse("TRUE".ToLower(cul));
+				_numtransit.Enabled = false;
+				_timertransit.Enabled = true;
 				return "";
 			} catch(Exception __ex__) {
 				ShowError(__ex__, "_cmdtransitstart_click");
@@ -421,7 +421,7 @@ namespace Telnorel
 			try {
 				// Allows backspace (8) and codes 43..57. That range covers '+', ',', '-', '.', '/'
 				// and the digits 0..9. Every other key is swallowed.
-				if (((Convert.ToString((((int) ((int) (var_key[0])))), cul))).Equals("8", StringComparison.OrdinalIgnoreCase) || (((int) ((int) ((var_key[0])))) >= 43) && (((int) ((int) ((var_key[0])))) <= 57)) {
+				if (var_key[0] == 8 || var_key[0] >= 43 && var_key[0] <= 57) {
 
 				} else {
 					_txtfov.handled = true;
@@ -440,12 +440,12 @@ namespace Telnorel
 			try {
 				// A panel at -240 is parked off screen, so it slides in to 0 in steps of 5.
 				// Otherwise it slides out to -240 in steps of 10.
-				if ((((Convert.ToString((_panbino.Left), cul)).Equals((Convert.ToString((- 240), cul)), StringComparison.OrdinalIgnoreCase)))) {
+				if (_panbino.Left == -240) {
 					var_ctrpos = "0";
 					var_inc = "5";
 				} else {
-					var_ctrpos = Convert.ToString((- 240), cul);
-					var_inc = Convert.ToString((- 10), cul);
+					var_ctrpos = "-240";
+					var_inc = "-10";
 				}
 				var_lch = Convert.ToString(_panbino.Left, cul);
 				var _whileop1 = (var_inc == "" ? 0.0 : double.Parse(var_inc, cul));
@@ -540,7 +540,7 @@ namespace Telnorel
 
 		private String _frmtransit_close() {
 			try {
-				_timertransit.Enabled = bool.Parse("FALSE".ToLower(cul));
+				_timertransit.Enabled = false;
 				return "";
 			} catch(Exception __ex__) {
 				ShowError(__ex__, "_frmtransit_close");
@@ -562,7 +562,7 @@ namespace Telnorel
 			try {
 				// Every key below code 255 is swallowed, so this box cannot be edited from the
 				// keyboard.
-				if (((int) ((int) ((var_key[0])))) < 255) {
+				if (var_key[0] < 255) {
 					_txtb.handled = true;
 				}
 				return "";

@@ -129,7 +129,7 @@ namespace Telnorel
                 report += "Smallest Sun spot: " + (PerfNumber(var_au) * Math.Sin(115.8 / PerfNumber(var_apob) / 3600d / PerfNumber(var_rad))).ToString("N0", cul) + " km\r\n";
                 string sunDistance = (Math.Floor(32.615 * Math.Sqrt(2.512 * new DDouble(PerfNumber(magnitude) - 4.85)) / 10d) * 10d).ToString(cul);
                 report += "Spots the Sun in: " + PerfNumber(sunDistance).ToString("N0", cul) + " ly distance\r\n";
-                ((System.Windows.Forms.Control)_txtp).Text = report;
+                _txtp.Text = report;
 
                 // Marks the user's instrument only when its aperture lies strictly inside the
                 // plotted 50–450 range. The x position uses var_ap, while the y values use

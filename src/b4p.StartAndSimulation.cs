@@ -43,27 +43,27 @@ namespace Telnorel
 			System.Drawing.Color var_rgb;
 			// -16777216 is 0xFF000000, opaque black, used both as the transparent key colour and
 			// as the foreground brush.
-			var_rgb = System.Drawing.Color.FromArgb(((int)(double)new DDouble(-16777216)));
+			var_rgb = System.Drawing.Color.FromArgb(-16777216);
 			transColor = var_rgb;
 			foreBrush.Color = var_rgb;
-			_frmbino.ForeLayer = (bool.Parse("true"));
+			_frmbino.ForeLayer = true;
 			htControls.Remove("_formlib");
 			_formlib = new FormLib.FormLib((System.Windows.Forms.Form)GetControlStringOrRef("frmTransit"),this);
 			htControls.Add("_formlib",_formlib);
 			if (!htShemotAzamim.Contains(_formlib)) htShemotAzamim.Add(_formlib,"_formlib");
-			_formlib.TextAlignment(GetControlStringOrRef("labTrElapse"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labTrAppFOV"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labTrTrueFOV"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labTrFStop"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labMag"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labFOV"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labExp"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labRealistic"),(int)(double)_formlib.alRight);
-			_formlib.TextAlignment(GetControlStringOrRef("labTheoretic"),(int)(double)_formlib.alRight);
-			_formlib.TextAlignment(GetControlStringOrRef("labBasDew"),(int)(double)_formlib.alLeft);
-			_formlib.TextAlignment(GetControlStringOrRef("labBasExp"),(int)(double)_formlib.alLeft);
-			_formlib.TextAlignment(GetControlStringOrRef("labBinoUnit"),(int)(double)_formlib.alCenter);
-			_formlib.TextAlignment(GetControlStringOrRef("labBinoDisplay"),(int)(double)_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labTrElapse"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labTrAppFOV"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labTrTrueFOV"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labTrFStop"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labMag"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labFOV"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labExp"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labRealistic"),_formlib.alRight);
+			_formlib.TextAlignment(GetControlStringOrRef("labTheoretic"),_formlib.alRight);
+			_formlib.TextAlignment(GetControlStringOrRef("labBasDew"),_formlib.alLeft);
+			_formlib.TextAlignment(GetControlStringOrRef("labBasExp"),_formlib.alLeft);
+			_formlib.TextAlignment(GetControlStringOrRef("labBinoUnit"),_formlib.alCenter);
+			_formlib.TextAlignment(GetControlStringOrRef("labBinoDisplay"),_formlib.alCenter);
 			// On the device, a notify icon is added and the device browser path is used. Otherwise
 			// the desktop browser path is used.
 			if ((cPPC.ToLower(cul) == "true"))
@@ -79,15 +79,15 @@ namespace Telnorel
 			var_browser = @"c:\program files\internet explorer\iexplore.exe";}
 			
 			_btncalc.MyBitmap = Other.GetBitmapFromString("images\\calc.gif");
-			var_rgb = System.Drawing.Color.FromArgb(((int)(double)new DDouble(-16777216)));
+			var_rgb = System.Drawing.Color.FromArgb(-16777216);
 			transColor = var_rgb;
 			foreBrush.Color = var_rgb;
-			_frmbino.ForeLayer = (bool.Parse("true"));
+			_frmbino.ForeLayer = true;
 			// The background is drawn first, so the scope and eyepiece images drawn after it stay
 			// on top.
 			_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\scopedown.gif"),0,0,240,274);
-			_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\scope1.gif"),(int)5,35);
-			_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\eyepce1.gif"),(int)5,90);
+			_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\scope1.gif"),5,35);
+			_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\eyepce1.gif"),5,90);
 			_frmsimulate.drawImage(_frmsimulate.graphics,Other.GetBitmapFromString("images\\aperture.gif"),0,170,194,319);
 			_frmreallimmag.drawImage(_frmreallimmag.graphics,Other.GetBitmapFromString("images\\aperture.gif"),-30,165,164,314);
 			_frmmain.show();
@@ -169,7 +169,7 @@ namespace Telnorel
 		{
 			// The control holds tenths, so the value is divided by 10 before the log. For example,
 			// 500 → 50 → 7.5 + 5·log10(50) ≈ 15.99, shown as 16.0.
-			_labbinodisplay.Text = Math.Round( 7.5+5*Math.Log10(((double)_numbinolens.Value/(double)new DDouble(10)) ),(int)(double)new DDouble(1)).ToString(cul);
+			_labbinodisplay.Text = Math.Round( 7.5+5*Math.Log10(((double)_numbinolens.Value/10) ),1).ToString(cul);
 			_labbinounit.Text = "Limiting Magnitude [mv]";
 			return "";
 		}
@@ -188,15 +188,15 @@ namespace Telnorel
 			// Each tick adds the timer interval in seconds to the running total kept as text,
 			// which counts as 0 when empty. For example, an Interval of 100 ms adds 0.1 s per
 			// tick.
-			var_elapse = (((var_elapse == "")?0:double.Parse(var_elapse,cul))+((double)_timertransit.Interval/(double)new DDouble(1000))).ToString(cul);
+			var_elapse = (((var_elapse == "")?0:double.Parse(var_elapse,cul))+((double)_timertransit.Interval/1000)).ToString(cul);
 			_labtrelapse.Text = (((var_tempfov = "N1".ToLower(cul))[0] != 'd')?((var_elapse == "")?0:double.Parse(var_elapse,cul)).ToString(var_tempfov,cul):((int)((var_elapse == "")?0:double.Parse(var_elapse,cul))).ToString(var_tempfov,cul));
 			// The format is the lowercased "n1", so its first letter is never 'd' and the double
 			// branch always runs. Worked numbers: 60 s elapsed with cosstar 1 gives 60 / 0.997271
 			// / 240 ≈ 0.2507, which is then multiplied by pw.
-			_labtrappfov.Text = (((var_tempdeg = "N1".ToLower(cul))[0] != 'd')?(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/(double)new DDouble(240))*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString(var_tempdeg,cul):((int)(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/(double)new DDouble(240))*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul)))).ToString(var_tempdeg,cul));
+			_labtrappfov.Text = (((var_tempdeg = "N1".ToLower(cul))[0] != 'd')?(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/240)*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString(var_tempdeg,cul):((int)(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/240)*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul)))).ToString(var_tempdeg,cul));
 			// This divides by 4 rather than 240, so with the same inputs it reads 60 times the
 			// figure above before pw. For example, 60 s with cosstar 1 gives ≈ 15.04.
-			_labtrtruefov.Text = (((var_temptruefov = "N1".ToLower(cul))[0] != 'd')?(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/(double)new DDouble(4))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString(var_temptruefov,cul):((int)(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/(double)new DDouble(4))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul)))).ToString(var_temptruefov,cul));
+			_labtrtruefov.Text = (((var_temptruefov = "N1".ToLower(cul))[0] != 'd')?(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/4)*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString(var_temptruefov,cul):((int)(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/4)*((var_cosstar == "")?0:double.Parse(var_cosstar,cul)))).ToString(var_temptruefov,cul));
 			// This reads back the already rounded apparent-FOV label, so it must run after that
 			// label is set. An empty rad counts as 0. Double division then yields infinity or NaN
 			// rather than throwing.
@@ -251,14 +251,14 @@ namespace Telnorel
 		String _numseeing_valuechanged (){String var_temp = "";
 		try
 		{
-			_txtsee.Text = (((var_temp = "N1".ToLower(cul))[0] != 'd')?((double)_numseeing.Value/(double)new DDouble(10)).ToString(var_temp,cul):((int)((double)_numseeing.Value/(double)new DDouble(10))).ToString(var_temp,cul));
-			var_seeing = ((double)_numseeing.Value/(double)new DDouble(10)).ToString(cul);
+			_txtsee.Text = (((var_temp = "N1".ToLower(cul))[0] != 'd')?((double)_numseeing.Value/10).ToString(var_temp,cul):((int)((double)_numseeing.Value/10)).ToString(var_temp,cul));
+			var_seeing = ((double)_numseeing.Value/10).ToString(cul);
 			// The stored seeing is cut to 75% of the displayed value. For example, a control value
 			// of 20 shows 2.0 and stores 1.5. _calpixres below runs after this update.
 			var_seeing = ((double.Parse(var_seeing,cul))-(0.25*((var_seeing == "")?0:double.Parse(var_seeing,cul)))).ToString(cul);
 			// The radius works out to half the control value, truncated to int. For example, 20
 			// gives 10 px and 25 gives 12 px.
-			_frmccdmatch.circle(_frmccdmatch.graphics,(int)120,(int)200,(int)((((double)_numseeing.Value/(double)new DDouble(2))/(double)new DDouble(10))*(int)(double)new DDouble(10)),System.Drawing.Color.FromArgb(((int)(double)new DDouble(-10496))),true);
+			_frmccdmatch.circle(_frmccdmatch.graphics,120,200,(int)((((double)_numseeing.Value/2)/10)*10),System.Drawing.Color.FromArgb(-10496),true);
 			_calpixres();
 			return "";
 		}
@@ -271,20 +271,20 @@ namespace Telnorel
 		String _mnuabout_click (){String var_aboutme = "";
 		try
 		{
-			var_aboutme =  var_aboutme + ("KOGAKU Ver 0.99 (Beta)")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("Provided as-is by")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("Sample Author")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("author@kogaku.example")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("www.kogaku.example/pocket/")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul)) + ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("Basic4PPC Ver 6.30")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + (".NET Ver "+ _hard.NetVersion+ '\r'.ToString(cul)+ '\n'.ToString(cul)+ '\r'.ToString(cul)+ '\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("Database:")+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
+			var_aboutme =  var_aboutme + ("KOGAKU Ver 0.99 (Beta)")+ "\r\n";
+			var_aboutme =  var_aboutme + ("Provided as-is by")+ "\r\n";
+			var_aboutme =  var_aboutme + ("Sample Author")+ "\r\n";
+			var_aboutme =  var_aboutme + ("author@kogaku.example")+ "\r\n";
+			var_aboutme =  var_aboutme + ("www.kogaku.example/pocket/")+ "\r\n\r\n";
+			var_aboutme =  var_aboutme + ("Basic4PPC Ver 6.30")+ "\r\n";
+			var_aboutme =  var_aboutme + (".NET Ver "+ _hard.NetVersion+ "\r\n\r\n");
+			var_aboutme =  var_aboutme + ("Database:")+ "\r\n";
 			// These are DefaultView counts, so any active row filter lowers them.
-			var_aboutme =  var_aboutme + ("Telescopes... ")+ ('\t'.ToString(cul)) + (_tblsco.dataTable.DefaultView.Count.ToString(cul))+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("Eyepieces... ")+ ('\t'.ToString(cul)) + (_tblepc.dataTable.DefaultView.Count.ToString(cul))+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("Binoculars... ")+ ('\t'.ToString(cul)) + (_tblbin.dataTable.DefaultView.Count.ToString(cul))+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			var_aboutme =  var_aboutme + ("CCDs... ")+ ('\t'.ToString(cul)) + (_tblccd.dataTable.DefaultView.Count.ToString(cul))+ ('\r'.ToString(cul)) + ('\n'.ToString(cul));
-			_frmabout.drawImage(_frmabout.graphics,Other.GetBitmapFromString("images\\viper.gif"),(int)20,(int)20,(int)(double)new DDouble(52),(int)(double)new DDouble(52));
+			var_aboutme =  var_aboutme + ("Telescopes... ")+ "\t" + (_tblsco.dataTable.DefaultView.Count.ToString(cul))+ "\r\n";
+			var_aboutme =  var_aboutme + ("Eyepieces... ")+ "\t" + (_tblepc.dataTable.DefaultView.Count.ToString(cul))+ "\r\n";
+			var_aboutme =  var_aboutme + ("Binoculars... ")+ "\t" + (_tblbin.dataTable.DefaultView.Count.ToString(cul))+ "\r\n";
+			var_aboutme =  var_aboutme + ("CCDs... ")+ "\t" + (_tblccd.dataTable.DefaultView.Count.ToString(cul))+ "\r\n";
+			_frmabout.drawImage(_frmabout.graphics,Other.GetBitmapFromString("images\\viper.gif"),20,20,52,52);
 			_lababout.Text = var_aboutme;
 			_frmabout.show();
 			return "";
@@ -324,7 +324,7 @@ namespace Telnorel
 		{
 			// Column 3 is scaled into the tenths-based control and truncated by the int cast. For
 			// example, 6.45 → 64.5 → 64. An empty index reads row 0.
-			_numpixelsize.Value = ((int)((double)_tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[3].MappingName,(int)((var_index == "")?0:double.Parse(var_index,cul)),false)*(double)new DDouble(10)));
+			_numpixelsize.Value = ((int)((double)_tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[3].MappingName,(int)((var_index == "")?0:double.Parse(var_index,cul)),false)*10));
 			_btncalcfl_click();
 			return "";
 		}
@@ -346,11 +346,11 @@ namespace Telnorel
 			var_result = ((double)_numflg.Value/(double)_numepc.Value).ToString(cul);
 			_labmag.Text = (((var_tempmag = "N0".ToLower(cul))[0] != 'd')?((var_result == "")?0:double.Parse(var_result,cul)).ToString(var_tempmag,cul):((int)((var_result == "")?0:double.Parse(var_result,cul))).ToString(var_tempmag,cul));
 			// Apparent field over magnification, times 60. For example, 60 / 48 × 60 = 75.
-			_labfov.Text = (((var_maginfov = "N0".ToLower(cul))[0] != 'd')?((double)(double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*(int)(double)new DDouble(60)).ToString(var_maginfov,cul):((int)((double)(double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*(int)(double)new DDouble(60))).ToString(var_maginfov,cul));
-			var_ob = ((double)(double)_numobs.Value*(double)new DDouble(0.01)).ToString(cul);
+			_labfov.Text = (((var_maginfov = "N0".ToLower(cul))[0] != 'd')?((double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*60).ToString(var_maginfov,cul):((int)((double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*60)).ToString(var_maginfov,cul));
+			var_ob = ((double)_numobs.Value*0.01).ToString(cul);
 			// The obstruction percentage counts twice. For example, 20 gives 1 − 0.2×2 = 0.6. The
 			// factor reaches 0 at 50 and goes negative above it.
-			var_ob = (1-((var_ob == "")?0:double.Parse(var_ob,cul))*(double)new DDouble(2)).ToString(cul);
+			var_ob = (1-((var_ob == "")?0:double.Parse(var_ob,cul))*2).ToString(cul);
 			var_exptime = (((double)_numapt.Value)*((var_ob == "")?0:double.Parse(var_ob,cul))).ToString(cul);
 			// Aperture times that factor over magnification. For example, 200 × 0.6 / 48 = 2.5.
 			_labexp.Text = (((var_tempexp = "N1".ToLower(cul))[0] != 'd')?(((var_exptime == "")?0:double.Parse(var_exptime,cul))/((var_result == "")?0:double.Parse(var_result,cul))).ToString(var_tempexp,cul):((int)(((var_exptime == "")?0:double.Parse(var_exptime,cul))/((var_result == "")?0:double.Parse(var_result,cul)))).ToString(var_tempexp,cul));
@@ -380,7 +380,7 @@ namespace Telnorel
 		{
 			// The marker moves under the clicked button. "3" selects the erecting-prism
 			// orientation passed to _placeorientationimage.
-			_labmark.Left = (int)(double)_imgbutted.Left;
+			_labmark.Left = _imgbutted.Left;
 			var_right = "3";
 			_placeorientationimage(var_right);
 			_labimager.Text = " Eyepiece on Erecting Prism";
@@ -413,21 +413,21 @@ namespace Telnorel
 				case "":
 				case "0":
 					var_ccdcam = "false";
-					_btnccd.Enabled = (bool.Parse("false"));
-					_txtoc.Enabled = (bool.Parse("true"));
-					_txtfov.Enabled = (bool.Parse("true"));
-					_cmdepl.Enabled = (bool.Parse("true"));
-					_cmdfov.Enabled = (bool.Parse("true"));
-					_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\eyepce1.gif"),(int)5,(int)140);
+					_btnccd.Enabled = false;
+					_txtoc.Enabled = true;
+					_txtfov.Enabled = true;
+					_cmdepl.Enabled = true;
+					_cmdfov.Enabled = true;
+					_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\eyepce1.gif"),5,140);
 					break;
 				default:
 					var_ccdcam = "true";
-					_btnccd.Enabled = (bool.Parse("true"));
-					_txtoc.Enabled = (bool.Parse("false"));
-					_txtfov.Enabled = (bool.Parse("false"));
-					_cmdepl.Enabled = (bool.Parse("false"));
-					_cmdfov.Enabled = (bool.Parse("false"));
-					_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\ccd.gif"),(int)5,(int)140);
+					_btnccd.Enabled = true;
+					_txtoc.Enabled = false;
+					_txtfov.Enabled = false;
+					_cmdepl.Enabled = false;
+					_cmdfov.Enabled = false;
+					_frmmain.drawImage(_frmmain.graphics,Other.GetBitmapFromString("images\\ccd.gif"),5,140);
 					break;
 			}
 			var_changes = "true";
@@ -533,7 +533,7 @@ namespace Telnorel
 		String _numpixelsize_valuechanged (){String var_temp = "";
 		try
 		{
-			_txtps.Text = (((var_temp = "N1".ToLower(cul))[0] != 'd')?((double)_numpixelsize.Value/(double)new DDouble(10)).ToString(var_temp,cul):((int)((double)_numpixelsize.Value/(double)new DDouble(10))).ToString(var_temp,cul));
+			_txtps.Text = (((var_temp = "N1".ToLower(cul))[0] != 'd')?((double)_numpixelsize.Value/10).ToString(var_temp,cul):((int)((double)_numpixelsize.Value/10)).ToString(var_temp,cul));
 			_calpixres();
 			return "";
 		}
@@ -592,14 +592,14 @@ namespace Telnorel
 		String _loaddata (){String var_i = "";
 		try
 		{
-			_tblsco.LoadCSV("data/telescope.csv",","[0],bool.Parse("true"),bool.Parse("true"));
-			_tblepc.LoadCSV("data/eyepiece.csv",","[0],bool.Parse("true"),bool.Parse("true"));
-			_tblccd.LoadCSV("data/ccd.csv",","[0],bool.Parse("true"),bool.Parse("true"));
-			_tblbin.LoadCSV("data/binoculars.csv",","[0],bool.Parse("true"),bool.Parse("true"));
+			_tblsco.LoadCSV("data/telescope.csv",","[0],true,true);
+			_tblepc.LoadCSV("data/eyepiece.csv",","[0],true,true);
+			_tblccd.LoadCSV("data/ccd.csv",","[0],true,true);
+			_tblbin.LoadCSV("data/binoculars.csv",","[0],true,true);
 			// The first column is found through its mapping name, whatever the CSV header calls
 			// it.
-			_tblsco.TableStyles[0].GridColumnStyles[(_tblsco.TableStyles[0].GridColumnStyles[0].MappingName)].Width = (int)(double)new DDouble(130);
-			_tblepc.TableStyles[0].GridColumnStyles["EYEPIECE"].Width = (int)(double)new DDouble(130);
+			_tblsco.TableStyles[0].GridColumnStyles[(_tblsco.TableStyles[0].GridColumnStyles[0].MappingName)].Width = 130;
+			_tblepc.TableStyles[0].GridColumnStyles["EYEPIECE"].Width = 130;
 			_cmbcam.Items.Add("Eyepiece");
 			var_i = "0";
 			// The counter is kept as text and reparsed each pass. An empty table gives a last
@@ -649,7 +649,7 @@ namespace Telnorel
 		{
 			// The marker moves under the clicked button. "2" selects the star-diagonal orientation
 			// passed to _placeorientationimage.
-			_labmark.Left = (int)(double)_imgbuttsd.Left;
+			_labmark.Left = _imgbuttsd.Left;
 			var_middle = "2";
 			_placeorientationimage(var_middle);
 			_labimager.Text = " Eyepiece on Star Diagonal";
@@ -678,7 +678,7 @@ namespace Telnorel
 		{
 			// This allows backspace (8) and character codes 43–57, which are + , - . / and the
 			// digits. Any other key is swallowed. Only allowed keys mark the data as changed.
-			if ((((int)(double)(var_key[0]) == 8) || ((int)(double)(var_key[0]) >= 43)) && ((int)(double)(var_key[0]) <= 57))
+			if (((var_key[0] == 8) || (var_key[0] >= 43)) && (var_key[0] <= 57))
 			{var_changes = "true";}
 			
 			else {
@@ -722,7 +722,7 @@ namespace Telnorel
 		{
 			// This uses the same key filter as the observation box but does not set the changed
 			// flag.
-			if (!((((int)(double)(var_key[0]) == 8) || ((int)(double)(var_key[0]) >= 43)) && ((int)(double)(var_key[0]) <= 57)))
+			if (!(((var_key[0] == 8) || (var_key[0] >= 43)) && (var_key[0] <= 57)))
 			{
 			_txtap.handled = true;}
 			

@@ -509,7 +509,7 @@ namespace Telnorel {
                     _frmperf.drawImage(_frmperf.graphics, this.Other.GetBitmapFromString(copy), int.Parse("0", cul), int.Parse("0", cul));
                 // The menu item is disabled after drawing, so it cannot be clicked again while it
                 // stays disabled.
-                _mnuperf.Enabled = bool.Parse("false".ToLower(cul));
+                _mnuperf.Enabled = false;
                 return "";
 
             } catch (Exception __ex) {
@@ -528,7 +528,7 @@ namespace Telnorel {
                 // NaN.
                 _labbinodisplay.Text = (System.Math.Round(System.Math.Sin((double)_numbinofov.Value / 10d / (var_rad == "" ? 0d : double.Parse(var_rad, cul))) * 1000d, 0)).ToString(cul);
 
-                _labbinounit.Text = "Linear FOV [m/1000]".ToString(cul);
+                _labbinounit.Text = "Linear FOV [m/1000]";
 
                 return "";
 
@@ -543,7 +543,7 @@ namespace Telnorel {
 
                 // The '*' wildcards match any Type containing "Ritchey". Assigning RowFilter
                 // replaces any earlier filter instead of combining with it.
-                _tblsco.dataTable.DefaultView.RowFilter = "Type LIKE '*Ritchey*'".ToString(cul);
+                _tblsco.dataTable.DefaultView.RowFilter = "Type LIKE '*Ritchey*'";
 
                 return "";
 
