@@ -10,25 +10,6 @@ namespace Telnorel {
     public delegate string del1(string a);
     public delegate string del2(string a, string b);
 
-    /// <summary>
-    /// A power operand: x * new DDouble(n) is x to the power n, and (double)new DDouble(v) is v.
-    /// </summary>
-    public struct DDouble {
-        private readonly double value;
-
-        public DDouble(double value) {
-            this.value = value;
-        }
-
-        public static double operator *(double x, DDouble n) {
-            return Math.Pow(x, n.value);
-        }
-
-        public static explicit operator double(DDouble d) {
-            return d.value;
-        }
-    }
-
     public interface IEnhancedControl {
         void AddRunTimeEvent(string eventName, string subName);
     }

@@ -334,7 +334,7 @@ public partial class b4p{
 		try{
 			// Brightness is the exit pupil (lens size over magnification) squared, rounded to one
 			// decimal, so 50 mm at 10x gives 25.
-			_labbinodisplay.Text = System.Math.Round((double)_numbinolens.Value / (double)_numbinomag.Value * new DDouble(2), 1).ToString(cul);
+			_labbinodisplay.Text = System.Math.Round(Math.Pow((double)_numbinolens.Value / (double)_numbinomag.Value, 2), 1).ToString(cul);
 			_labbinounit.Text = "Relative Brightness";
 			return "";
 		}
@@ -431,7 +431,7 @@ public partial class b4p{
 			_frmaperture.drawImage(_frmaperture.graphics, this.Other.GetBitmapFromString("aperture/s" + ((string[])var_apt)[_cmbaperture.SelectedIndex] + "mm.gif"), 128, 20, 233, 125);
 			var_y = "\r\n THEORETICAL PERFORMANCE:\r\n";
 			// Maximum magnification is aperture/0.63, so 100 mm gives 159x.
-			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString("N0", cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2 * new DDouble(2)) / 100).ToString("N0", cul) + " cm²\r\n";
+			var_y = var_y + " Maximum magnification: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 0.63).ToString("N0", cul) + "x\r\n" + " Light gathering area: " + ((var_pi=="" ? 0 : double.Parse(var_pi, cul)) * Math.Pow((var_x=="" ? 0 : double.Parse(var_x, cul)) / 2, 2) / 100).ToString("N0", cul) + " cm²\r\n";
 			// Light gathering power is (aperture/7)², so 100 mm gives 204x.
 			var_y = var_y + " Light gathering power: " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7 * ((var_x=="" ? 0 : double.Parse(var_x, cul)) / 7)).ToString("N0", cul) + "x\r\n";
 			var_y = var_y + " Limiting magnitude: " + (7.5 + 5 * Math.Log10((var_x=="" ? 0 : double.Parse(var_x, cul)) / 10)).ToString("N1", cul) + " mv\r\n";

@@ -12,7 +12,7 @@ namespace Telnorel {
         private string _buttbino6_click() {
             try {
                 // Light gathering uses objective / 7 and is rounded to whole units for display.
-                _labbinodisplay.Text = System.Math.Round((((double)_numbinolens.Value) / 7) * new DDouble(2d), 0).ToString(cul);
+                _labbinodisplay.Text = System.Math.Round(System.Math.Pow(((double)_numbinolens.Value) / 7, 2d), 0).ToString(cul);
                 _labbinounit.Text = "Light Gathering Power [x eye]";
                 return "";
             }
@@ -98,8 +98,8 @@ namespace Telnorel {
                 var_p3 = "N1".ToLower(cul);
                 var_mag6 = var_p3;
                 var_p = (var_p + ((var_mag6[0] == 'd') ? 
-                	((int)(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))) * new DDouble(2d))).ToString(var_mag6, cul) : 
-                	(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))) * new DDouble(2d)).ToString(var_mag6, cul)) + "\r\n");
+                	((int)(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul)), 2d))).ToString(var_mag6, cul) : 
+                	(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul)), 2d)).ToString(var_mag6, cul)) + "\r\n");
                 var_p = (var_p + ("True FOV: " + var_rplus + "°\r\n"));
                 // Apparent field is true field × magnification. For example, 6.5° × 8 = 52°.
                 var_p = (var_p + ("Apparent FOV: " + ((var_mag6[0] == 'd') ? 
@@ -128,8 +128,8 @@ namespace Telnorel {
                 var_p3 = "N0".ToLower(cul);
                 var_mag2 = var_p3;
                 var_p = (var_p + ("Light gathering ability: " + ((var_mag2[0] == 'd') ? 
-                	((int)(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7) * new DDouble(2d))).ToString(var_mag2, cul) : 
-                	(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7) * new DDouble(2d)).ToString(var_mag2, cul)) + "x\r\n"));
+                	((int)(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7, 2d))).ToString(var_mag2, cul) : 
+                	(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7, 2d)).ToString(var_mag2, cul)) + "x\r\n"));
                 var_p = var_p + "Resolving limit: ";
                 var_p1 = "N1".ToLower(cul);
                 var_p4 = var_p1;

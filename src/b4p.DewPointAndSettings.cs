@@ -30,7 +30,7 @@ namespace Telnorel
 					var_ds1 = Convert.ToString((((var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) - 32) / 1.8),cul);
 				}
 				var_mu = Convert.ToString(_numrh.Value, cul);
-				var_dpl = Convert.ToString((10 * new DDouble(0.66077 + 7.5 * (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) / (237.3 + (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul))))), cul);
+				var_dpl = Convert.ToString(Math.Pow(10, 0.66077 + 7.5 * (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) / (237.3 + (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)))), cul);
 				var_dpl = Convert.ToString(((var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul)) * (var_mu == "" ? 0.0 : double.Parse(var_mu, cul)) / 100), cul);
 				// Solves log10(e) = 0.66077 + 7.5·T / (237.3 + T) for T. For example, a log value
 				// of 1.0 gives (0.66077 - 1) · 237.3 / (1 - 8.16077) ≈ 11.2. A vapour value of

@@ -92,11 +92,11 @@ namespace Telnorel
                     // 31.7 and 50.8 are the 1.25" and 2" barrel widths in mm.
                     report += "Max field of view: " + (31.7 * PerfNumber(var_rad) / PerfNumber(var_fl)).ToString("N2", cul) + "/" + (50.8 * PerfNumber(var_rad) / PerfNumber(var_fl)).ToString("N2", cul) + "° (1.25\"/2\")\r\n";
                     report += "Linear FOV: " + (Math.Sin(PerfNumber(var_fow) / PerfNumber(var_rad)) * 1000d).ToString("N1", cul) + "m in 1000m\r\n";
-                    double brightness = PerfNumber(var_apob) / PerfNumber(var_pw) * new DDouble(2d);
+                    double brightness = Math.Pow(PerfNumber(var_apob) / PerfNumber(var_pw), 2d);
                     report += "Relative brightness: " + brightness.ToString("N2", cul) + "\r\n";
                     report += "Field stop diameter: ca. " + (PerfNumber(var_oc) * PerfNumber(var_fo) / PerfNumber(var_rad)).ToString("N1", cul) + " mm\r\n";
                     report += "Exit pupil: " + (PerfNumber(var_ap) / PerfNumber(var_pw)).ToString("N1", cul) + " mm\r\n";
-                    double majesty = PerfNumber(var_fo) / 50d * new DDouble(3d);
+                    double majesty = Math.Pow(PerfNumber(var_fo) / 50d, 3d);
                     report += "'Majesty Factor': " + majesty.ToString("N2", cul) + "\r\n\r\n";
                 }
 
@@ -105,11 +105,11 @@ namespace Telnorel
                 report += "Prime focus magnification: " + (PerfNumber(var_fl) / 43d).ToString("N0", cul) + "x\r\n";
                 report += "Diffraction disk: " + (5500d / PerfNumber(var_fl)).ToString("N1", cul) + "µm\r\n";
                 report += "High/Low magnifications: " + (PerfNumber(var_apob) / 0.63).ToString("N0", cul) + "x/" + (PerfNumber(var_apob) / 6d).ToString("N0", cul) + "x\r\n";
-                double radiusSquared = PerfNumber(var_apob) / 2d * new DDouble(2d);
+                double radiusSquared = Math.Pow(PerfNumber(var_apob) / 2d, 2d);
                 report += "Light gathering area: " + (PerfNumber(var_pi) * radiusSquared / 100d).ToString("N0", cul) + "cm²\r\n";
-                double gatheringPower = PerfNumber(var_apob) / 7d * new DDouble(2d);
+                double gatheringPower = Math.Pow(PerfNumber(var_apob) / 7d, 2d);
                 report += "Light gathering power: " + gatheringPower.ToString("N0", cul) + "x\r\n";
-                double focalRatioSquared = PerfNumber(var_fr) * new DDouble(2d);
+                double focalRatioSquared = Math.Pow(PerfNumber(var_fr), 2d);
                 report += "Light recording power: " + (radiusSquared / focalRatioSquared).ToString("N0", cul) + "\r\n";
                 magnitude = (7.5 + 5d * Math.Log10(PerfNumber(var_apob) / 10d)).ToString(cul);
                 // The value in parentheses is 2 magnitudes fainter than the limit.
@@ -127,7 +127,7 @@ namespace Telnorel
                 // limit in arc seconds.
                 report += "Smallest lunar features: " + (384400d * Math.Sin(115.8 / PerfNumber(var_apob) / 3600d / PerfNumber(var_rad))).ToString("N2", cul) + " km\r\n";
                 report += "Smallest Sun spot: " + (PerfNumber(var_au) * Math.Sin(115.8 / PerfNumber(var_apob) / 3600d / PerfNumber(var_rad))).ToString("N0", cul) + " km\r\n";
-                string sunDistance = (Math.Floor(32.615 * Math.Sqrt(2.512 * new DDouble(PerfNumber(magnitude) - 4.85)) / 10d) * 10d).ToString(cul);
+                string sunDistance = (Math.Floor(32.615 * Math.Sqrt(Math.Pow(2.512, PerfNumber(magnitude) - 4.85)) / 10d) * 10d).ToString(cul);
                 report += "Spots the Sun in: " + PerfNumber(sunDistance).ToString("N0", cul) + " ly distance\r\n";
                 _txtp.Text = report;
 
