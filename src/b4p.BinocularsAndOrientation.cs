@@ -42,16 +42,7 @@ namespace Telnorel {
             string var_nrfoc = "";
             string var_p6 = "";
             string var_p5 = "";
-            string var_p4 = "";
-            string var_mag7 = "";
-            string var_p3 = "";
-            string var_p2 = "";
-            string var_p1 = "";
-            string var_mag6 = "";
-            string var_mag5 = "";
-            string var_mag4 = "";
             string var_mag3 = "";
-            string var_mag2 = "";
             try {
                 // var_changes is a string flag, not a bool. It is set before any work, so it stays
                 // set even if a later step fails.
@@ -71,14 +62,7 @@ namespace Telnorel {
                 var_nrfoc = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[4].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
                 var_p5 = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[5].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
                 var_p6 = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[6].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
-                var_p2 = "N1".ToLower(cul);
-                var_p = var_p2;
-                // The format strings are lowercased to "n1" or "n0", so their first character is
-                // 'n' and never 'd'. Every figure below therefore takes the fractional branch; the
-                // int-cast branch applies only to a "d" format.
-                var_mag3 = var_p2[0] == 'd' ? 
-                	((int)(((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))))).ToString(var_p, cul) : 
-                	((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString(var_p, cul);
+                var_mag3 = ((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul);
                 _frmbino.line(_frmbino.foreGraphics, 0, 35, 240, 35 + 180, Color.FromArgb(4, 4, 4), true, true);
                 // Both circles use a radius of 24 px per degree of half the true field. For
                 // example, 6° gives a 72 px radius around (120,114). The filled black circle is
@@ -95,49 +79,23 @@ namespace Telnorel {
                     var_p = (var_p + ("Eye relief: " + var_nrfoc + "mm\r\n"));
                 }
                 var_p = var_p + "Relative brightness: ";
-                var_p3 = "N1".ToLower(cul);
-                var_mag6 = var_p3;
-                var_p = (var_p + ((var_mag6[0] == 'd') ? 
-                	((int)(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul)), 2d))).ToString(var_mag6, cul) : 
-                	(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul)), 2d)).ToString(var_mag6, cul)) + "\r\n");
+                var_p = (var_p + ((System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul)), 2d)).ToString("N1", cul)) + "\r\n");
                 var_p = (var_p + ("True FOV: " + var_rplus + "°\r\n"));
                 // Apparent field is true field × magnification. For example, 6.5° × 8 = 52°.
-                var_p = (var_p + ("Apparent FOV: " + ((var_mag6[0] == 'd') ? 
-                	((int)((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul)))).ToString(var_mag6, cul) : 
-                	((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString(var_mag6, cul)) + "°\r\n"));
-                var_p3 = "N0".ToLower(cul);
-                var_mag5 = var_p3;
+                var_p = (var_p + ("Apparent FOV: " + (((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul)) + "°\r\n"));
                 // Linear field is the sine of true FOV / var_rad, times 1000, shown per 1000 m. An
                 // empty var_rad parses as 0, which makes the argument infinite and the result NaN.
-                var_p = (var_p + ("Linear FOV: " + ((var_mag5[0] == 'd') ? 
-                	((int)(System.Math.Sin((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / (var_rad == "" ? 0 : double.Parse(var_rad, cul))) * 1000)).ToString(var_mag5, cul) : 
-                	(System.Math.Sin((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / (var_rad == "" ? 0 : double.Parse(var_rad, cul))) * 1000).ToString(var_mag5, cul)) + "m/1000m\r\n"));
-                var_p3 = "N1".ToLower(cul);
-                var_mag4 = var_p3;
+                var_p = (var_p + ("Linear FOV: " + ((System.Math.Sin((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / (var_rad == "" ? 0 : double.Parse(var_rad, cul))) * 1000).ToString("N0", cul)) + "m/1000m\r\n"));
                 // Twilight factor is √(objective × magnification). For example, √(50 × 10) ≈ 22.4.
-                var_p = (var_p + ("Twilight factor: " + ((var_mag4[0] == 'd') ? 
-                	((int)System.Math.Sqrt((var_fl == "" ? 0 : double.Parse(var_fl, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul)))).ToString(var_mag4, cul) : 
-                	System.Math.Sqrt((var_fl == "" ? 0 : double.Parse(var_fl, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString(var_mag4, cul)) + "\r\n"));
-                var_p3 = "N1".ToLower(cul);
-                var_mag7 = var_p3;
+                var_p = (var_p + ("Twilight factor: " + (System.Math.Sqrt((var_fl == "" ? 0 : double.Parse(var_fl, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul)) + "\r\n"));
                 // Limiting magnitude is 7.5 + 5·log10(objective/10). For example, 50 mm gives 7.5
                 // + 5·0.699 ≈ 11.0. An objective of 0 makes log10 return negative infinity.
-                var_p = (var_p + ("Limiting magnitude: " + ((var_mag7[0] == 'd') ? 
-                	((int)(7.5 + (5 * System.Math.Log10((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 10)))).ToString(var_mag7, cul) : 
-                	(7.5 + (5 * System.Math.Log10((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 10))).ToString(var_mag7, cul)) + "mv\r\n"));
-                var_p3 = "N0".ToLower(cul);
-                var_mag2 = var_p3;
-                var_p = (var_p + ("Light gathering ability: " + ((var_mag2[0] == 'd') ? 
-                	((int)(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7, 2d))).ToString(var_mag2, cul) : 
-                	(System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7, 2d)).ToString(var_mag2, cul)) + "x\r\n"));
+                var_p = (var_p + ("Limiting magnitude: " + ((7.5 + (5 * System.Math.Log10((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 10))).ToString("N1", cul)) + "mv\r\n"));
+                var_p = (var_p + ("Light gathering ability: " + ((System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / 7, 2d)).ToString("N0", cul)) + "x\r\n"));
                 var_p = var_p + "Resolving limit: ";
-                var_p1 = "N1".ToLower(cul);
-                var_p4 = var_p1;
                 // Resolving limit is 115.8 / objective in arc seconds. For example, 50 mm gives
                 // 2.3". An objective of 0 gives infinity.
-                var_p = (var_p + ((var_p4[0] == 'd') ? 
-                	((int)(115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul)))).ToString(var_p4, cul) : 
-                	(115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul))).ToString(var_p4, cul)) + "\"\r\n");
+                var_p = (var_p + ((115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul))).ToString("N1", cul)) + "\"\r\n");
                 // The same "-999" marker omits near focus.
                 if (!CompareEqual(var_p5, "-999")) {
                     var_p = (var_p + ("Near focus: " + var_p5 + "m\r\n"));

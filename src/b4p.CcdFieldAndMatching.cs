@@ -93,7 +93,6 @@ namespace Telnorel
 		private String _calpixres()
 		{
 			String ppc = "";
-			String style = "";
 			String ras = "";
 			String dif = "";
 			
@@ -109,8 +108,7 @@ namespace Telnorel
 				// 1.5 and resolution 1.2 give 0.3, which lands in the yellow band.
 				dif = (Math.Abs(((var_seeing == "")?0:Double.Parse(var_seeing, cul)) - ((ras == "")?0:Double.Parse(ras, cul)))).ToString(cul);
 				
-				// The first branch is always taken, so the value is shown with two decimals.
-				_label69.Text = "Pixel resolution: " + ((("N2".ToLower(cul)[0] != 'd')) ? ((ras == "")?0:Double.Parse(ras, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((ras == "")?0:Double.Parse(ras, cul))).ToString(style, cul)) + "\"";
+				_label69.Text = "Pixel resolution: " + ((ras == "")?0:Double.Parse(ras, cul)).ToString("N2", cul) + "\"";
 				
 				// The three bands cover every dif: up to 0.25 is green, above 0.25 up to 0.5 is
 				// yellow, above 0.5 is red. Exactly one LED image is set.
@@ -467,7 +465,6 @@ namespace Telnorel
 			String mapscale = "";
 			String halfx = "";
 			String halfy = "";
-			String style = "";
 			        
 			try
 			{
@@ -579,10 +576,10 @@ namespace Telnorel
 				_frmccdobjective.line(this._frmccdobjective.graphics, (Int32)(120 - ((halfx == "") ? 0 : Double.Parse(halfx, cul))), (Int32)(124 - ((halfy == "") ? 0 : Double.Parse(halfy, cul))), (Int32)(120 + ((halfx == "") ? 0 : Double.Parse(halfx, cul))), (Int32)(124 + ((halfy == "") ? 0 : Double.Parse(halfy, cul))), Color.Red, true, false);
 				
 				_frmccdobjective.drawString(this._frmccdobjective.graphics, "FOV = " + var_fov + "°", 7, 6, 24, 400, 400, Color.White);
-				_frmccdobjective.drawString(this._frmccdobjective.graphics, "CCD FOV: " + ((("N2".ToLower(cul)[0] != 'd')) ? ((rad == "")?0:Double.Parse(rad, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((rad == "")?0:Double.Parse(rad, cul))).ToString(style, cul)) + " x " + ((("N2".ToLower(cul)[0] != 'd')) ? ((rady == "")?0:Double.Parse(rady, cul)).ToString(style = "N2".ToLower(cul), cul) : ((int)((rady == "")?0:Double.Parse(rady, cul))).ToString(style, cul)) + "°" + " (" + ((("N1".ToLower(cul)[0] != 'd')) ? ((diag == "")?0:Double.Parse(diag, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((diag == "")?0:Double.Parse(diag, cul))).ToString(style, cul)) + "°" + " across)", 7, 6, 34, 400, 400, Color.White);
-				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Resolution: " + ((("N1".ToLower(cul)[0] != 'd')) ? ((resx == "")?0:Double.Parse(resx, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((resx == "")?0:Double.Parse(resx, cul))).ToString(style, cul)) + " x " + ((("N1".ToLower(cul)[0] != 'd')) ? ((resy == "")?0:Double.Parse(resy, cul)).ToString(style = "N1".ToLower(cul), cul) : ((int)((resy == "")?0:Double.Parse(resy, cul))).ToString(style, cul)) + "\"" + "/pixel", 7, 6, 44, 400, 400, Color.White);
+				_frmccdobjective.drawString(this._frmccdobjective.graphics, "CCD FOV: " + ((rad == "")?0:Double.Parse(rad, cul)).ToString("N2", cul) + " x " + ((rady == "")?0:Double.Parse(rady, cul)).ToString("N2", cul) + "° (" + ((diag == "")?0:Double.Parse(diag, cul)).ToString("N1", cul) + "° across)", 7, 6, 34, 400, 400, Color.White);
+				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Resolution: " + ((resx == "")?0:Double.Parse(resx, cul)).ToString("N1", cul) + " x " + ((resy == "")?0:Double.Parse(resy, cul)).ToString("N1", cul) + "\"/pixel", 7, 6, 44, 400, 400, Color.White);
 				// Example: sensor width 36 and focal length 50 give 1000 * 36 / 36 / 50 = 20 s.
-				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Unguided exposure: " + ((("N1".ToLower(cul)[0] != 'd')) ? (1000 * ((var_ccdx == "")?0:Double.Parse(var_ccdx, cul)) / 36 / ((ofl == "")?0:Double.Parse(ofl, cul))).ToString(style = "N1".ToLower(cul), cul) : ((int)(1000 * ((var_ccdx == "")?0:Double.Parse(var_ccdx, cul)) / 36 / ((ofl == "")?0:Double.Parse(ofl, cul)))).ToString(style, cul)) + " s x cos(decl) max.", 7, 6, 215, 400, 400, Color.White);
+				_frmccdobjective.drawString(this._frmccdobjective.graphics, "Unguided exposure: " + (1000 * ((var_ccdx == "")?0:Double.Parse(var_ccdx, cul)) / 36 / ((ofl == "")?0:Double.Parse(ofl, cul))).ToString("N1", cul) + " s x cos(decl) max.", 7, 6, 215, 400, 400, Color.White);
 
 				return "";
 			}

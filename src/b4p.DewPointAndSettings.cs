@@ -16,8 +16,6 @@ namespace Telnorel
 		/// </summary>
 		private String _computedewpoint() {
 			string var_mu = "";
-			string var_res = "";
-			string var_te = "";
 			string var_dpl = "";
 			string var_dpx = "";
 			string var_ds1 = "";
@@ -39,12 +37,10 @@ namespace Telnorel
 				var_dpx = Convert.ToString((((0.66077 - Math.Log10(var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul))) * 237.3) / (Math.Log10(var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul)) - 8.16077)), cul);
 				if (_chkfht.Checked) {
 					var_ds2 = Convert.ToString((((var_dpx == "" ? 0.0 : double.Parse(var_dpx, cul)) * 1.8) + 32), cul);
-					var_te = ("N1").ToLower(cul);
-					_labbasdew.Text = var_te[0] != 'd' ? (var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul)).ToString(var_te, cul) : ((int)(var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul))).ToString(var_te, cul);
+					_labbasdew.Text = (var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul)).ToString("N1", cul);
 				} else {
 					var_ds2 = var_dpx;
-					var_res = ("N1").ToLower(cul);
-					_labbasdew.Text = var_res[0] != 'd' ? (var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul)).ToString(var_res, cul) : ((int)(var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul))).ToString(var_res, cul);
+					_labbasdew.Text = (var_ds2 == "" ? 0.0 : double.Parse(var_ds2, cul)).ToString("N1", cul);
 				}
 				// The spread is always taken in Celsius, because var_ds1 and var_dpx are both
 				// Celsius at this point. A spread of exactly 5 or exactly 10 matches none of the
@@ -235,9 +231,6 @@ namespace Telnorel
 
 		private String _frmtransit_show() {
 			string var_sm = "";
-			string var_lf = "";
-			string var_lo = "";
-			string var_ls = "";
 			try {
 				var_mu = Convert.ToString(_cmbred.Items[_cmbred.SelectedIndex], cul);
 				var_fl = _txtfl.Text;
@@ -247,12 +240,9 @@ namespace Telnorel
 				var_pw = Convert.ToString((((var_fl == "" ? 0.0 : double.Parse(var_fl, cul)) * (var_mu == "" ? 0.0 : double.Parse(var_mu, cul))) / (var_oc == "" ? 0.0 : double.Parse(var_oc, cul))), cul);
 				// In label text "&&" shows as a single ampersand.
 				var_sm = "Selected Scope && Eyepiece:" + "\r\n";
-				var_ls = ("N0").ToLower(cul);
-				var_sm = var_sm + "Scope focal length: " + (var_ls[0] != 'd' ? (var_fl == "" ? 0.0 : double.Parse(var_fl, cul)).ToString(var_ls, cul) : ((int)(var_fl == "" ? 0.0 : double.Parse(var_fl, cul))).ToString(var_ls, cul)) + "mm (" + var_mu + "x)" + "\r\n";
-				var_lf = ("N0").ToLower(cul);
-				var_sm = var_sm + "Eyepiece focal length: " + (var_lf[0] != 'd' ? (var_oc == "" ? 0.0 : double.Parse(var_oc, cul)).ToString(var_lf, cul) : ((int)(var_oc == "" ? 0.0 : double.Parse(var_oc, cul))).ToString(var_lf, cul)) + "mm" + "\r\n";
-				var_lo = ("N0").ToLower(cul);
-				var_sm = var_sm + "Magnification: " + (var_lo[0] != 'd' ? (var_pw == "" ? 0.0 : double.Parse(var_pw, cul)).ToString(var_lo, cul) : ((int)(var_pw == "" ? 0.0 : double.Parse(var_pw, cul))).ToString(var_lo, cul)) + "x" + "\r\n";
+				var_sm = var_sm + "Scope focal length: " + ((var_fl == "" ? 0.0 : double.Parse(var_fl, cul)).ToString("N0", cul)) + "mm (" + var_mu + "x)" + "\r\n";
+				var_sm = var_sm + "Eyepiece focal length: " + ((var_oc == "" ? 0.0 : double.Parse(var_oc, cul)).ToString("N0", cul)) + "mm" + "\r\n";
+				var_sm = var_sm + "Magnification: " + ((var_pw == "" ? 0.0 : double.Parse(var_pw, cul)).ToString("N0", cul)) + "x" + "\r\n";
 				_labtr.Text = var_sm;
 				return "";
 			} catch(Exception __ex__) {
@@ -524,13 +514,11 @@ namespace Telnorel
 		}
 
 		private String _calcmaxexposure() {
-			string var_val = "";
 			try {
-				var_val = "N0".ToLower(cul);
 				// The maximum exposure is 1000 · film / 36 / (fl · cos dec) seconds. For example,
 				// film 36, 50 mm and dec 0 give 20 s. Near dec 90 the cosine approaches 0 and the
 				// time grows without bound.
-				_labbasexp.Text = (var_val)[0] != 'd' ? (1000 * (double)(_numfilm.Value) / 36 / ((double)(_numfl.Value) * Math.Cos(((double)_numdec.Value / (var_rad == "" ? 0.0 : double.Parse(var_rad, cul)))))).ToString(var_val, cul) : ((int)(1000 * (double)(_numfilm.Value) / 36 / ((double)(_numfl.Value) * Math.Cos(((double)_numdec.Value / (var_rad == "" ? 0.0 : double.Parse(var_rad, cul))))))).ToString(var_val, cul);
+				_labbasexp.Text = (1000 * (double)(_numfilm.Value) / 36 / ((double)(_numfl.Value) * Math.Cos(((double)_numdec.Value / (var_rad == "" ? 0.0 : double.Parse(var_rad, cul)))))).ToString("N0", cul);
 				return "";
 			} catch(Exception __ex__) {
 				ShowError(__ex__, "_calcmaxexposure");

@@ -179,28 +179,24 @@ namespace Telnorel
 		}
 		}
 		
-		String _timertransit_tick (){String var_tempfov = "";
-		String var_tempdeg = "";
-		String var_temptruefov = "";
-		String var_tempexp = "";
+		String _timertransit_tick (){
 		try
 		{
 			// Each tick adds the timer interval in seconds to the running total kept as text,
 			// which counts as 0 when empty. For example, an Interval of 100 ms adds 0.1 s per
 			// tick.
 			var_elapse = (((var_elapse == "")?0:double.Parse(var_elapse,cul))+((double)_timertransit.Interval/1000)).ToString(cul);
-			_labtrelapse.Text = (((var_tempfov = "N1".ToLower(cul))[0] != 'd')?((var_elapse == "")?0:double.Parse(var_elapse,cul)).ToString(var_tempfov,cul):((int)((var_elapse == "")?0:double.Parse(var_elapse,cul))).ToString(var_tempfov,cul));
-			// The format is the lowercased "n1", so its first letter is never 'd' and the double
-			// branch always runs. Worked numbers: 60 s elapsed with cosstar 1 gives 60 / 0.997271
-			// / 240 ≈ 0.2507, which is then multiplied by pw.
-			_labtrappfov.Text = (((var_tempdeg = "N1".ToLower(cul))[0] != 'd')?(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/240)*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString(var_tempdeg,cul):((int)(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/240)*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul)))).ToString(var_tempdeg,cul));
+			_labtrelapse.Text = ((var_elapse == "")?0:double.Parse(var_elapse,cul)).ToString("N1", cul);
+			// Worked numbers: 60 s elapsed with cosstar 1 gives 60 / 0.997271 / 240 ≈ 0.2507, which
+			// is then multiplied by pw.
+			_labtrappfov.Text = (((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/240)*((var_pw == "")?0:double.Parse(var_pw,cul))*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString("N1", cul);
 			// This divides by 4 rather than 240, so with the same inputs it reads 60 times the
 			// figure above before pw. For example, 60 s with cosstar 1 gives ≈ 15.04.
-			_labtrtruefov.Text = (((var_temptruefov = "N1".ToLower(cul))[0] != 'd')?(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/4)*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString(var_temptruefov,cul):((int)(((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/4)*((var_cosstar == "")?0:double.Parse(var_cosstar,cul)))).ToString(var_temptruefov,cul));
+			_labtrtruefov.Text = (((((var_elapse == "")?0:double.Parse(var_elapse,cul))/0.997271)/4)*((var_cosstar == "")?0:double.Parse(var_cosstar,cul))).ToString("N1", cul);
 			// This reads back the already rounded apparent-FOV label, so it must run after that
 			// label is set. An empty rad counts as 0. Double division then yields infinity or NaN
 			// rather than throwing.
-			_labtrfstop.Text = (((var_tempexp = "N1".ToLower(cul))[0] != 'd')?((double.Parse(_labtrappfov.Text,cul)*((var_oc == "")?0:double.Parse(var_oc,cul)))/((var_rad == "")?0:double.Parse(var_rad,cul))).ToString(var_tempexp,cul):((int)((double.Parse(_labtrappfov.Text,cul)*((var_oc == "")?0:double.Parse(var_oc,cul)))/((var_rad == "")?0:double.Parse(var_rad,cul)))).ToString(var_tempexp,cul));
+			_labtrfstop.Text = ((double.Parse(_labtrappfov.Text,cul)*((var_oc == "")?0:double.Parse(var_oc,cul)))/((var_rad == "")?0:double.Parse(var_rad,cul))).ToString("N1", cul);
 			return "";
 		}
 		catch (Exception Error_)
@@ -248,10 +244,10 @@ namespace Telnorel
 		}
 		}
 		
-		String _numseeing_valuechanged (){String var_temp = "";
+		String _numseeing_valuechanged (){
 		try
 		{
-			_txtsee.Text = (((var_temp = "N1".ToLower(cul))[0] != 'd')?((double)_numseeing.Value/10).ToString(var_temp,cul):((int)((double)_numseeing.Value/10)).ToString(var_temp,cul));
+			_txtsee.Text = ((double)_numseeing.Value/10).ToString("N1", cul);
 			var_seeing = ((double)_numseeing.Value/10).ToString(cul);
 			// The stored seeing is cut to 75% of the displayed value. For example, a control value
 			// of 20 shows 2.0 and stores 1.5. _calpixres below runs after this update.
@@ -335,25 +331,22 @@ namespace Telnorel
 		}
 		
 		String _simulatevalues (){String var_result = "";
-		String var_maginfov = "";
 		String var_exptime = "";
-		String var_tempmag = "";
-		String var_tempexp = "";
 		try
 		{
 			// Magnification is focal length over eyepiece focal length. For example, 1200 / 25 =
 			// 48. Every result below divides by it.
 			var_result = ((double)_numflg.Value/(double)_numepc.Value).ToString(cul);
-			_labmag.Text = (((var_tempmag = "N0".ToLower(cul))[0] != 'd')?((var_result == "")?0:double.Parse(var_result,cul)).ToString(var_tempmag,cul):((int)((var_result == "")?0:double.Parse(var_result,cul))).ToString(var_tempmag,cul));
+			_labmag.Text = ((var_result == "")?0:double.Parse(var_result,cul)).ToString("N0", cul);
 			// Apparent field over magnification, times 60. For example, 60 / 48 × 60 = 75.
-			_labfov.Text = (((var_maginfov = "N0".ToLower(cul))[0] != 'd')?((double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*60).ToString(var_maginfov,cul):((int)((double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*60)).ToString(var_maginfov,cul));
+			_labfov.Text = ((double)_numfov.Value/((var_result == "")?0:double.Parse(var_result,cul))*60).ToString("N0", cul);
 			var_ob = ((double)_numobs.Value*0.01).ToString(cul);
 			// The obstruction percentage counts twice. For example, 20 gives 1 − 0.2×2 = 0.6. The
 			// factor reaches 0 at 50 and goes negative above it.
 			var_ob = (1-((var_ob == "")?0:double.Parse(var_ob,cul))*2).ToString(cul);
 			var_exptime = (((double)_numapt.Value)*((var_ob == "")?0:double.Parse(var_ob,cul))).ToString(cul);
 			// Aperture times that factor over magnification. For example, 200 × 0.6 / 48 = 2.5.
-			_labexp.Text = (((var_tempexp = "N1".ToLower(cul))[0] != 'd')?(((var_exptime == "")?0:double.Parse(var_exptime,cul))/((var_result == "")?0:double.Parse(var_result,cul))).ToString(var_tempexp,cul):((int)(((var_exptime == "")?0:double.Parse(var_exptime,cul))/((var_result == "")?0:double.Parse(var_result,cul)))).ToString(var_tempexp,cul));
+			_labexp.Text = (((var_exptime == "")?0:double.Parse(var_exptime,cul))/((var_result == "")?0:double.Parse(var_result,cul))).ToString("N1", cul);
 			return "";
 		}
 		catch (Exception Error_)
@@ -530,10 +523,10 @@ namespace Telnorel
 		}
 		}
 		
-		String _numpixelsize_valuechanged (){String var_temp = "";
+		String _numpixelsize_valuechanged (){
 		try
 		{
-			_txtps.Text = (((var_temp = "N1".ToLower(cul))[0] != 'd')?((double)_numpixelsize.Value/10).ToString(var_temp,cul):((int)((double)_numpixelsize.Value/10)).ToString(var_temp,cul));
+			_txtps.Text = ((double)_numpixelsize.Value/10).ToString("N1", cul);
 			_calpixres();
 			return "";
 		}
