@@ -265,7 +265,7 @@ public partial class b4p{
 		}
 	}
 	private string _drawondsobject(){
-		string var_mys = "", var_r1 = "", var_ab = "", var_ad = "", var_ae = "", var_af = "";
+		string var_halfheight = "", var_reducer = "", var_halfwidth = "", var_centrex = "", var_centrey = "", var_scale = "";
 		try{
 			// The text box sits below the 240 × 170 picture that the menu handlers draw, starting
 			// at y 170.
@@ -273,31 +273,31 @@ public partial class b4p{
 				_txtp.Height = 100;
 			_txtp.Top = 170;
 			// The field is centred at half the width of the form's drawing area (x 120) and y 85,
-			// the middle of the 240 x 170 image. var_af is the scale, 80 pixels per degree.
-			var_ad = (_frmperf.MyBitmap.Width / 2.0).ToString(cul);
-			var_ae = "85";
-			var_af = 80.ToString(cul);
+			// the middle of the 240 x 170 image. The scale is 80 pixels per degree.
+			var_centrex = (_frmperf.MyBitmap.Width / 2.0).ToString(cul);
+			var_centrey = "85";
+			var_scale = "80";
 			if(var_ccdcam.ToLower(cul) == "true"){
 				// Half-sizes are in pixels, so a 0.5° width gives ±20 px. The label shows the
 				// width ×60 in arcminutes, here "30.00".
-				var_ab = ((var_fowx=="" ? 0 : double.Parse(var_fowx, cul)) / 2 * (var_af=="" ? 0 : double.Parse(var_af, cul))).ToString(cul);
-				var_mys = ((var_fowy=="" ? 0 : double.Parse(var_fowy, cul)) / 2 * (var_af=="" ? 0 : double.Parse(var_af, cul))).ToString(cul);
-				_frmperf.line(_frmperf.graphics, (int)((var_ad=="" ? 0 : double.Parse(var_ad, cul)) - (var_ab=="" ? 0 : double.Parse(var_ab, cul))), (int)((var_ae=="" ? 0 : double.Parse(var_ae, cul)) - (var_mys=="" ? 0 : double.Parse(var_mys, cul))), (int)((var_ad=="" ? 0 : double.Parse(var_ad, cul)) + (var_ab=="" ? 0 : double.Parse(var_ab, cul))), (int)((var_ae=="" ? 0 : double.Parse(var_ae, cul)) + (var_mys=="" ? 0 : double.Parse(var_mys, cul))), Color.FromArgb(-65536), true, false);
+				var_halfwidth = ((var_fowx=="" ? 0 : double.Parse(var_fowx, cul)) / 2 * (var_scale=="" ? 0 : double.Parse(var_scale, cul))).ToString(cul);
+				var_halfheight = ((var_fowy=="" ? 0 : double.Parse(var_fowy, cul)) / 2 * (var_scale=="" ? 0 : double.Parse(var_scale, cul))).ToString(cul);
+				_frmperf.line(_frmperf.graphics, (int)((var_centrex=="" ? 0 : double.Parse(var_centrex, cul)) - (var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul))), (int)((var_centrey=="" ? 0 : double.Parse(var_centrey, cul)) - (var_halfheight=="" ? 0 : double.Parse(var_halfheight, cul))), (int)((var_centrex=="" ? 0 : double.Parse(var_centrex, cul)) + (var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul))), (int)((var_centrey=="" ? 0 : double.Parse(var_centrey, cul)) + (var_halfheight=="" ? 0 : double.Parse(var_halfheight, cul))), Color.FromArgb(-65536), true, false);
 				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fowx=="" ? 0 : double.Parse(var_fowx, cul) * 60).ToString("N2", cul) + " x " + (var_fowy=="" ? 0 : double.Parse(var_fowy, cul) * 60).ToString("N2", cul) + "'", 7, 3, 2, 400, 400, Color.FromArgb(-1));
 			}
 			else{
 				// The radius is half the field times 80, so a 1° field gives 40 px.
-				var_ab = ((var_fow=="" ? 0 : double.Parse(var_fow, cul)) / 2 * (var_af=="" ? 0 : double.Parse(var_af, cul))).ToString(cul);
-				_frmperf.circle(_frmperf.graphics, (int)(var_ad=="" ? 0 : double.Parse(var_ad, cul)), (int)(var_ae=="" ? 0 : double.Parse(var_ae, cul)), (int)(var_ab=="" ? 0 : double.Parse(var_ab, cul)), Color.FromArgb(-65536), false);
+				var_halfwidth = ((var_fow=="" ? 0 : double.Parse(var_fow, cul)) / 2 * (var_scale=="" ? 0 : double.Parse(var_scale, cul))).ToString(cul);
+				_frmperf.circle(_frmperf.graphics, (int)(var_centrex=="" ? 0 : double.Parse(var_centrex, cul)), (int)(var_centrey=="" ? 0 : double.Parse(var_centrey, cul)), (int)(var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul)), Color.FromArgb(-65536), false);
 				// A factor below 1 is labelled a reducer and one above 1 a barlow; exactly 1 adds
 				// nothing.
 				if((var_mu=="" ? 0 : double.Parse(var_mu, cul)) < 1)
-					var_r1 = " with reducer " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
+					var_reducer = " with reducer " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
 				if((var_mu=="" ? 0 : double.Parse(var_mu, cul)) > 1)
-					var_r1 = " with barlow " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
+					var_reducer = " with barlow " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
 				if(CompareEqual(var_mu, "1"))
-					var_r1 = "";
-				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fow=="" ? 0 : double.Parse(var_fow, cul)).ToString("N2", cul) + "° " + (var_oc=="" ? 0 : double.Parse(var_oc, cul)).ToString("N0", cul) + "mm " + (var_pw=="" ? 0 : double.Parse(var_pw, cul)).ToString("N0", cul) + "x" + var_r1, 7, 3, 2, 400, 400, Color.FromArgb(-1));
+					var_reducer = "";
+				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fow=="" ? 0 : double.Parse(var_fow, cul)).ToString("N2", cul) + "° " + (var_oc=="" ? 0 : double.Parse(var_oc, cul)).ToString("N0", cul) + "mm " + (var_pw=="" ? 0 : double.Parse(var_pw, cul)).ToString("N0", cul) + "x" + var_reducer, 7, 3, 2, 400, 400, Color.FromArgb(-1));
 			}
 			// The menu is enabled only after a field has been drawn.
 			_mnuperf.Enabled = true;
@@ -391,11 +391,9 @@ public partial class b4p{
 	}
 	// aperture
 	private string _imgbuttep_click(){
-		string var_pid = "";
 		try{
 			_labmark.Left = _imgbuttep.Left;
-			var_pid = "1";
-			_placeorientationimage(var_pid);
+			_placeorientationimage("1");
 			_labimager.Text = " Eyepiece only";
 			return "";
 		}
@@ -405,11 +403,9 @@ public partial class b4p{
 		}
 	}
 	private string _imgbuttcd_click(){
-		string var_pid = "";
 		try{
 			_labmark.Left = _imgbuttcd.Left;
-			var_pid = "0";
-			_placeorientationimage(var_pid);
+			_placeorientationimage("0");
 			_labimager.Text = " Camera on focal plane";
 			return "";
 		}

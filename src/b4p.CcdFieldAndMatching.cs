@@ -166,8 +166,6 @@ namespace Telnorel
 		
 		private String _frmccdobjective_show()
 		{
-			String j = "";
-			
 			try
 			{
 				_numobjfl.Minimum = 3;
@@ -200,11 +198,9 @@ namespace Telnorel
 				
 				_cmbccdobj.Items.Clear();
 				
-				// j holds i as a string and is updated after i. On the first pass it is empty and
-				// parses as 0, so row i always reads row i.
-				for (Double i = 0; i <= _tblccd.dataTable.DefaultView.Count - 1; i = i + 1, j = i.ToString(cul))
+				for (Double i = 0; i <= _tblccd.dataTable.DefaultView.Count - 1; i = i + 1)
 				{
-					_cmbccdobj.Items.Add((String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)((j == "")?0:Double.Parse(j, cul)), true));
+					_cmbccdobj.Items.Add((String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)i, true));
 				}
 				
 				// With an empty camera table this throws, because index 0 does not exist, and the
@@ -223,8 +219,6 @@ namespace Telnorel
 		
 		private String _frmccdmatch_show()
 		{
-			String j = "";
-			
 			try
 			{
 				_label67.Text = "Pixel size [µm]";
@@ -254,9 +248,9 @@ namespace Telnorel
 				
 				_cmbccdmatch.Items.Clear();
 				
-				for (Double i = 0; i <= _tblccd.dataTable.DefaultView.Count - 1; i = i + 1, j = i.ToString(cul))
+				for (Double i = 0; i <= _tblccd.dataTable.DefaultView.Count - 1; i = i + 1)
 				{
-					_cmbccdmatch.Items.Add((String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)((j == "")?0:Double.Parse(j, cul)), true));
+					_cmbccdmatch.Items.Add((String) _tblccd.GetCell(_tblccd.TableStyles[0].GridColumnStyles[0].MappingName, (Int32)i, true));
 				}
 				
 				// With an empty camera table this throws and the error goes to ShowError.

@@ -15,7 +15,7 @@ namespace Telnorel
 		/// point.
 		/// </summary>
 		private String _computedewpoint() {
-			string var_mu = "";
+			string var_rh = "";
 			string var_dpl = "";
 			string var_dpx = "";
 			string var_ds1 = "";
@@ -27,9 +27,9 @@ namespace Telnorel
 				if (_chkfht.Checked) {
 					var_ds1 = Convert.ToString((((var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) - 32) / 1.8),cul);
 				}
-				var_mu = Convert.ToString(_numrh.Value, cul);
+				var_rh = Convert.ToString(_numrh.Value, cul);
 				var_dpl = Convert.ToString(Math.Pow(10, 0.66077 + 7.5 * (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)) / (237.3 + (var_ds1 == "" ? 0.0 : double.Parse(var_ds1, cul)))), cul);
-				var_dpl = Convert.ToString(((var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul)) * (var_mu == "" ? 0.0 : double.Parse(var_mu, cul)) / 100), cul);
+				var_dpl = Convert.ToString(((var_dpl == "" ? 0.0 : double.Parse(var_dpl, cul)) * (var_rh == "" ? 0.0 : double.Parse(var_rh, cul)) / 100), cul);
 				// Solves log10(e) = 0.66077 + 7.5·T / (237.3 + T) for T. For example, a log value
 				// of 1.0 gives (0.66077 - 1) · 237.3 / (1 - 8.16077) ≈ 11.2. A vapour value of
 				// zero or less gives a log of -infinity or NaN, and that result is displayed as it
@@ -134,7 +134,7 @@ namespace Telnorel
 				// the swap image.
 				_showperformance();
 				_frmperf.show();
-				_imgswap.MyBitmap = Other.GetBitmapFromString(new Bitmap(_frmperf.MyBitmap));
+				_imgswap.MyBitmap = new Bitmap(_frmperf.MyBitmap);
 				return "";
 			} catch(Exception __ex__) {
 				ShowError(__ex__, "_calculatevalues");
@@ -438,14 +438,14 @@ namespace Telnorel
 					var_inc = "-10";
 				}
 				var_lch = Convert.ToString(_panbino.Left, cul);
-				var _whileop1 = (var_inc == "" ? 0.0 : double.Parse(var_inc, cul));
-				var _whileop2 = (var_ctrpos == "" ? 0.0 : double.Parse(var_ctrpos, cul));
-				var _whileop3 = (double.Parse(var_lch, cul));
-				while (((_whileop1 > 0) ? (_whileop3 <= _whileop2) : (_whileop3 >= _whileop2))) {
+				var step = (var_inc == "" ? 0.0 : double.Parse(var_inc, cul));
+				var target = (var_ctrpos == "" ? 0.0 : double.Parse(var_ctrpos, cul));
+				var position = (double.Parse(var_lch, cul));
+				while (((step > 0) ? (position <= target) : (position >= target))) {
 					_panbino.Left = ((int) (var_lch == "" ? 0.0 : double.Parse(var_lch, cul)));
 					// Lets the form repaint between steps, so the slide is visible.
 					Application.DoEvents();
-					var_lch = Convert.ToString(((_whileop3 = _whileop3 + _whileop1)), cul);
+					var_lch = Convert.ToString(((position = position + step)), cul);
 				}
 				return "";
 			} catch(Exception __ex__) {

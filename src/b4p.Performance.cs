@@ -34,8 +34,8 @@ namespace Telnorel
                 _frmperf.drawImage(_frmperf.graphics, this.Other.GetBitmapFromString("images/performance.gif"), 0, 0);
                 originX = "20";
                 originY = "140";
-                magnitudeScale = 15d.ToString(cul);
-                resolutionScale = 30d.ToString(cul);
+                magnitudeScale = "15";
+                resolutionScale = "30";
                 apertureScale = "0.4";
                 // These start values equal the first magnitude point: aperture 50 gives x = 20 +
                 // 50 * 0.4 = 40 and magnitude 7.5 + 5 * log10(5) - 10 ≈ 0.99, so y = 140 - 0.99 *

@@ -368,14 +368,13 @@ namespace Telnorel
 		}
 		}
 		
-		String _imgbutted_click (){String var_right = "";
+		String _imgbutted_click (){
 		try
 		{
 			// The marker moves under the clicked button. "3" selects the erecting-prism
 			// orientation passed to _placeorientationimage.
 			_labmark.Left = _imgbutted.Left;
-			var_right = "3";
-			_placeorientationimage(var_right);
+			_placeorientationimage("3");
 			_labimager.Text = " Eyepiece on Erecting Prism";
 			return "";
 		}
@@ -637,14 +636,13 @@ namespace Telnorel
 		}
 		}
 		
-		String _imgbuttsd_click (){String var_middle = "";
+		String _imgbuttsd_click (){
 		try
 		{
 			// The marker moves under the clicked button. "2" selects the star-diagonal orientation
 			// passed to _placeorientationimage.
 			_labmark.Left = _imgbuttsd.Left;
-			var_middle = "2";
-			_placeorientationimage(var_middle);
+			_placeorientationimage("2");
 			_labimager.Text = " Eyepiece on Star Diagonal";
 			return "";
 		}

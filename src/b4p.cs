@@ -499,14 +499,14 @@ namespace Telnorel {
 
                 // If the text box has grown past 250 pixels it is shrunk back to 100 before being
                 // placed at y = 170.
-                if (_txtp.Height > int.Parse("250", cul)) {
-                    _txtp.Height = int.Parse("100", cul);
+                if (_txtp.Height > 250) {
+                    _txtp.Height = 100;
                 }
-                _txtp.Top = int.Parse("170", cul);
+                _txtp.Top = 170;
                 // Draws a copy of _imgswap's bitmap at the form's top-left corner, so the image
                 // control's own bitmap is not passed in directly. The copy is freed once drawn.
                 using (System.Drawing.Bitmap copy = new System.Drawing.Bitmap(_imgswap.MyBitmap))
-                    _frmperf.drawImage(_frmperf.graphics, this.Other.GetBitmapFromString(copy), int.Parse("0", cul), int.Parse("0", cul));
+                    _frmperf.drawImage(_frmperf.graphics, copy, 0, 0);
                 // The menu item is disabled after drawing, so it cannot be clicked again while it
                 // stays disabled.
                 _mnuperf.Enabled = false;
