@@ -130,7 +130,7 @@ public partial class b4p{
 			var_ccdcy = (195.0 / 90).ToString(cul);
 			// Each corner is the centre ± sensor size × scale, truncated to int. A 10 mm width at
 			// centre 120 spans 97 to 142.
-			_frmccdfacts.line(_frmccdfacts.graphics, (int)((var_locationgox=="" ? 0 : double.Parse(var_locationgox, cul)) - (var_ccdx=="" ? 0 : double.Parse(var_ccdx, cul)) * (var_ccdcx=="" ? 0 : double.Parse(var_ccdcx, cul))), (int)((var_locationgoy=="" ? 0 : double.Parse(var_locationgoy, cul)) - (var_ccdy=="" ? 0 : double.Parse(var_ccdy, cul)) * (var_ccdcy=="" ? 0 : double.Parse(var_ccdcy, cul))), (int)((var_locationgox=="" ? 0 : double.Parse(var_locationgox, cul)) + (var_ccdx=="" ? 0 : double.Parse(var_ccdx, cul)) * (var_ccdcx=="" ? 0 : double.Parse(var_ccdcx, cul))), (int)((var_locationgoy=="" ? 0 : double.Parse(var_locationgoy, cul)) + (var_ccdy=="" ? 0 : double.Parse(var_ccdy, cul)) * (var_ccdcy=="" ? 0 : double.Parse(var_ccdcy, cul))), Color.FromArgb(-256), true, false);
+			_frmccdfacts.line(_frmccdfacts.graphics, (int)((var_locationgox=="" ? 0 : double.Parse(var_locationgox, cul)) - (var_ccdx=="" ? 0 : double.Parse(var_ccdx, cul)) * (var_ccdcx=="" ? 0 : double.Parse(var_ccdcx, cul))), (int)((var_locationgoy=="" ? 0 : double.Parse(var_locationgoy, cul)) - (var_ccdy=="" ? 0 : double.Parse(var_ccdy, cul)) * (var_ccdcy=="" ? 0 : double.Parse(var_ccdcy, cul))), (int)((var_locationgox=="" ? 0 : double.Parse(var_locationgox, cul)) + (var_ccdx=="" ? 0 : double.Parse(var_ccdx, cul)) * (var_ccdcx=="" ? 0 : double.Parse(var_ccdcx, cul))), (int)((var_locationgoy=="" ? 0 : double.Parse(var_locationgoy, cul)) + (var_ccdy=="" ? 0 : double.Parse(var_ccdy, cul)) * (var_ccdcy=="" ? 0 : double.Parse(var_ccdcy, cul))), Color.Yellow, true, false);
 			_frmccdfacts.show();
 			return "";
 		}
@@ -282,13 +282,13 @@ public partial class b4p{
 				// width ×60 in arcminutes, here "30.00".
 				var_halfwidth = ((var_fowx=="" ? 0 : double.Parse(var_fowx, cul)) / 2 * (var_scale=="" ? 0 : double.Parse(var_scale, cul))).ToString(cul);
 				var_halfheight = ((var_fowy=="" ? 0 : double.Parse(var_fowy, cul)) / 2 * (var_scale=="" ? 0 : double.Parse(var_scale, cul))).ToString(cul);
-				_frmperf.line(_frmperf.graphics, (int)((var_centrex=="" ? 0 : double.Parse(var_centrex, cul)) - (var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul))), (int)((var_centrey=="" ? 0 : double.Parse(var_centrey, cul)) - (var_halfheight=="" ? 0 : double.Parse(var_halfheight, cul))), (int)((var_centrex=="" ? 0 : double.Parse(var_centrex, cul)) + (var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul))), (int)((var_centrey=="" ? 0 : double.Parse(var_centrey, cul)) + (var_halfheight=="" ? 0 : double.Parse(var_halfheight, cul))), Color.FromArgb(-65536), true, false);
-				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fowx=="" ? 0 : double.Parse(var_fowx, cul) * 60).ToString("N2", cul) + " x " + (var_fowy=="" ? 0 : double.Parse(var_fowy, cul) * 60).ToString("N2", cul) + "'", 7, 3, 2, 400, 400, Color.FromArgb(-1));
+				_frmperf.line(_frmperf.graphics, (int)((var_centrex=="" ? 0 : double.Parse(var_centrex, cul)) - (var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul))), (int)((var_centrey=="" ? 0 : double.Parse(var_centrey, cul)) - (var_halfheight=="" ? 0 : double.Parse(var_halfheight, cul))), (int)((var_centrex=="" ? 0 : double.Parse(var_centrex, cul)) + (var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul))), (int)((var_centrey=="" ? 0 : double.Parse(var_centrey, cul)) + (var_halfheight=="" ? 0 : double.Parse(var_halfheight, cul))), Color.Red, true, false);
+				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fowx=="" ? 0 : double.Parse(var_fowx, cul) * 60).ToString("N2", cul) + " x " + (var_fowy=="" ? 0 : double.Parse(var_fowy, cul) * 60).ToString("N2", cul) + "'", 7, 3, 2, 400, 400, Color.White);
 			}
 			else{
 				// The radius is half the field times 80, so a 1° field gives 40 px.
 				var_halfwidth = ((var_fow=="" ? 0 : double.Parse(var_fow, cul)) / 2 * (var_scale=="" ? 0 : double.Parse(var_scale, cul))).ToString(cul);
-				_frmperf.circle(_frmperf.graphics, (int)(var_centrex=="" ? 0 : double.Parse(var_centrex, cul)), (int)(var_centrey=="" ? 0 : double.Parse(var_centrey, cul)), (int)(var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul)), Color.FromArgb(-65536), false);
+				_frmperf.circle(_frmperf.graphics, (int)(var_centrex=="" ? 0 : double.Parse(var_centrex, cul)), (int)(var_centrey=="" ? 0 : double.Parse(var_centrey, cul)), (int)(var_halfwidth=="" ? 0 : double.Parse(var_halfwidth, cul)), Color.Red, false);
 				// A factor below 1 is labelled a reducer and one above 1 a barlow; exactly 1 adds
 				// nothing.
 				if((var_mu=="" ? 0 : double.Parse(var_mu, cul)) < 1)
@@ -297,7 +297,7 @@ public partial class b4p{
 					var_reducer = " with barlow " + (var_mu=="" ? 0 : double.Parse(var_mu, cul)).ToString("N2", cul) + "x";
 				if(CompareEqual(var_mu, "1"))
 					var_reducer = "";
-				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fow=="" ? 0 : double.Parse(var_fow, cul)).ToString("N2", cul) + "° " + (var_oc=="" ? 0 : double.Parse(var_oc, cul)).ToString("N0", cul) + "mm " + (var_pw=="" ? 0 : double.Parse(var_pw, cul)).ToString("N0", cul) + "x" + var_reducer, 7, 3, 2, 400, 400, Color.FromArgb(-1));
+				_frmperf.drawString(_frmperf.graphics, "FOV " + (var_fow=="" ? 0 : double.Parse(var_fow, cul)).ToString("N2", cul) + "° " + (var_oc=="" ? 0 : double.Parse(var_oc, cul)).ToString("N0", cul) + "mm " + (var_pw=="" ? 0 : double.Parse(var_pw, cul)).ToString("N0", cul) + "x" + var_reducer, 7, 3, 2, 400, 400, Color.White);
 			}
 			// The menu is enabled only after a field has been drawn.
 			_mnuperf.Enabled = true;

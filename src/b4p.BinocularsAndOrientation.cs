@@ -67,9 +67,9 @@ namespace Telnorel {
                 // Both circles use a radius of 24 px per degree of half the true field. For
                 // example, 6° gives a 72 px radius around (120,114). The filled black circle is
                 // drawn first and the outline second, so the outline stays visible.
-                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.FromArgb(-16777216), true);
-                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.FromArgb(-16776961), false);
-                _frmbino.drawString(_frmbino.graphics, "FOV " + var_rplus + "°", 7, 3, 25, 400, 400, Color.FromArgb(-1));
+                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.Black, true);
+                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.Blue, false);
+                _frmbino.drawString(_frmbino.graphics, "FOV " + var_rplus + "°", 7, 3, 25, 400, 400, Color.White);
                 var_p = ("Objective: " + var_fl + "mm\r\n");
                 var_p = (var_p + ("Magnification: " + var_mag + "x\r\n"));
                 var_p = (var_p + ("Exit pupil: " + var_mag3 + "mm\r\n"));

@@ -612,7 +612,7 @@ namespace Telnorel
 				// The object overlay is drawn over the sun image and before the warning text, so
 				// the warning stays on top.
 				_drawondsobject();
-				_frmperf.drawString(_frmperf.graphics,"USE A SAFE SUN FILTER!",8,110,150,400,400,Color.FromArgb(-256));
+				_frmperf.drawString(_frmperf.graphics,"USE A SAFE SUN FILTER!",8,110,150,400,400,Color.Yellow);
 				return "";
 			} catch(Exception __ex__) {
 				ShowError(__ex__, "_mnusun_click");

@@ -54,10 +54,10 @@ namespace Telnorel
                     magnitude = (7.5 + 5d * Math.Log10(PerfNumber(aperture) / 10d) - 10d).ToString(cul);
                     resolution = (210589d * PerfNumber(var_lambda) / PerfNumber(aperture)).ToString(cul);
                     pointY = (PerfNumber(originY) - PerfNumber(magnitude) * PerfNumber(magnitudeScale)).ToString(cul);
-                    _frmperf.line(_frmperf.graphics, (int)PerfNumber(lastX), (int)PerfNumber(lastMagnitudeY), (int)PerfNumber(pointX), (int)PerfNumber(pointY), Color.FromArgb(-65536), false, false);
+                    _frmperf.line(_frmperf.graphics, (int)PerfNumber(lastX), (int)PerfNumber(lastMagnitudeY), (int)PerfNumber(pointX), (int)PerfNumber(pointY), Color.Red, false, false);
                     lastMagnitudeY = pointY;
                     pointY = (20d + PerfNumber(resolution) * PerfNumber(resolutionScale)).ToString(cul);
-                    _frmperf.line(_frmperf.graphics, (int)PerfNumber(lastX), (int)PerfNumber(lastResolutionY), (int)PerfNumber(pointX), (int)PerfNumber(pointY), Color.FromArgb(-16776961), false, false);
+                    _frmperf.line(_frmperf.graphics, (int)PerfNumber(lastX), (int)PerfNumber(lastResolutionY), (int)PerfNumber(pointX), (int)PerfNumber(pointY), Color.Blue, false, false);
                     lastResolutionY = pointY;
                     lastX = pointX;
                     currentAperture = currentAperture + 5d;
@@ -143,15 +143,15 @@ namespace Telnorel
                     resolution = (210589d * PerfNumber(var_lambda) / PerfNumber(var_apob)).ToString(cul);
                     pointY = (PerfNumber(originY) - PerfNumber(magnitude) * PerfNumber(magnitudeScale)).ToString(cul);
                     _frmperf.line(_frmperf.graphics, (int)PerfNumber(pointX), (int)PerfNumber(pointY), 20, (int)PerfNumber(pointY), Color.FromArgb(-16743936), false, false);
-                    _frmperf.circle(_frmperf.graphics, (int)PerfNumber(pointX), (int)PerfNumber(pointY), 4, Color.FromArgb(-65536), true);
+                    _frmperf.circle(_frmperf.graphics, (int)PerfNumber(pointX), (int)PerfNumber(pointY), 4, Color.Red, true);
                     pointY = (20d + PerfNumber(resolution) * PerfNumber(resolutionScale)).ToString(cul);
                     _frmperf.line(_frmperf.graphics, (int)PerfNumber(pointX), (int)PerfNumber(pointY), 220, (int)PerfNumber(pointY), Color.FromArgb(-16743936), false, false);
-                    _frmperf.circle(_frmperf.graphics, (int)PerfNumber(pointX), (int)PerfNumber(pointY), 4, Color.FromArgb(-16776961), true);
+                    _frmperf.circle(_frmperf.graphics, (int)PerfNumber(pointX), (int)PerfNumber(pointY), 4, Color.Blue, true);
                 }
 
                 if (!CompareEqual(var_ob, "1"))
                 {
-                    _frmperf.drawString(_frmperf.graphics, "Obstructed", 7d, 170, 127, 400, 400, Color.FromArgb(-256));
+                    _frmperf.drawString(_frmperf.graphics, "Obstructed", 7d, 170, 127, 400, 400, Color.Yellow);
                 }
                 // Always returns an empty string, also after an error.
                 return "";

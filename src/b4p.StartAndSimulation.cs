@@ -41,9 +41,8 @@ namespace Telnorel
 			if (!htShemotAzamim.Contains(_input)) htShemotAzamim.Add(_input,"_input");
 			_registration();
 			System.Drawing.Color var_rgb;
-			// -16777216 is 0xFF000000, opaque black, used both as the transparent key colour and
-			// as the foreground brush.
-			var_rgb = System.Drawing.Color.FromArgb(-16777216);
+			// Opaque black is used both as the transparent key colour and as the foreground brush.
+			var_rgb = System.Drawing.Color.Black;
 			transColor = var_rgb;
 			foreBrush.Color = var_rgb;
 			_frmbino.ForeLayer = true;
@@ -79,7 +78,7 @@ namespace Telnorel
 			var_browser = @"c:\program files\internet explorer\iexplore.exe";}
 			
 			_btncalc.MyBitmap = Other.GetBitmapFromString("images\\calc.gif");
-			var_rgb = System.Drawing.Color.FromArgb(-16777216);
+			var_rgb = System.Drawing.Color.Black;
 			transColor = var_rgb;
 			foreBrush.Color = var_rgb;
 			_frmbino.ForeLayer = true;
@@ -254,7 +253,7 @@ namespace Telnorel
 			var_seeing = ((double.Parse(var_seeing,cul))-(0.25*((var_seeing == "")?0:double.Parse(var_seeing,cul)))).ToString(cul);
 			// The radius works out to half the control value, truncated to int. For example, 20
 			// gives 10 px and 25 gives 12 px.
-			_frmccdmatch.circle(_frmccdmatch.graphics,120,200,(int)((((double)_numseeing.Value/2)/10)*10),System.Drawing.Color.FromArgb(-10496),true);
+			_frmccdmatch.circle(_frmccdmatch.graphics,120,200,(int)((((double)_numseeing.Value/2)/10)*10),System.Drawing.Color.Gold,true);
 			_calpixres();
 			return "";
 		}
