@@ -6,24 +6,24 @@ public partial class b4p{
 	// Page 5 - equipment
 	// Converts the theoretical performance to real performance
 	private string _computerealmagnitudelimit(){
-		string var_a = "", var_c = "", var_op = "", var_x = "";
+		string var_transmittance = "", var_obstruction = "", var_pupil = "", var_visibility = "";
 		try{
 			// Values round-trip through strings in culture cul, so formatting and parsing must
 			// keep using the same culture.
 			var_ap = _numrealap.Value.ToString(cul);
-			var_op = _numrealpupil.Value.ToString(cul);
-			var_x = _numrealvisibility.Value.ToString(cul);
+			var_pupil = _numrealpupil.Value.ToString(cul);
+			var_visibility = _numrealvisibility.Value.ToString(cul);
 			// The two percentage spinners become fractions here, so 90 becomes 0.9, which is what
 			// the formula below expects.
-			var_a = ((double)_numrealtransmittance.Value * 0.01).ToString(cul);
-			var_c = ((double)_numrealobstruction.Value * 0.01).ToString(cul);
+			var_transmittance = ((double)_numrealtransmittance.Value * 0.01).ToString(cul);
+			var_obstruction = ((double)_numrealobstruction.Value * 0.01).ToString(cul);
 			// The realistic limit is computed as visibility +
 			// 2.512·log10(ap/pupil·2·transmittance·(1−2·obstruction)). Example: 100 mm aperture, 5
 			// mm pupil, 90 % transmittance, 20 % obstruction and visibility 6 give 20·2·0.9·0.6 =
 			// 21.6, log 1.334, result 9.35. At 50 % obstruction or more the log argument is zero
 			// or negative, so Math.Log10 returns -Infinity or NaN and the label shows that instead
 			// of throwing.
-			_labrealistic.Text = "  " + ((var_x=="" ? 0 : double.Parse(var_x, cul)) + 2.512 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / (var_op=="" ? 0 : double.Parse(var_op, cul)) * 2 * (var_a=="" ? 0 : double.Parse(var_a, cul)) * (1-(var_c=="" ? 0 : double.Parse(var_c, cul)) * 2))).ToString("F2", cul);
+			_labrealistic.Text = "  " + ((var_visibility=="" ? 0 : double.Parse(var_visibility, cul)) + 2.512 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / (var_pupil=="" ? 0 : double.Parse(var_pupil, cul)) * 2 * (var_transmittance=="" ? 0 : double.Parse(var_transmittance, cul)) * (1-(var_obstruction=="" ? 0 : double.Parse(var_obstruction, cul)) * 2))).ToString("F2", cul);
 			// The theoretical limit is 7.5 + 5·log10(aperture/10), so 100 mm gives 12.50.
 			_labtheoretic.Text = "  " + (7.5 + 5 * Math.Log10((var_ap=="" ? 0 : double.Parse(var_ap, cul)) / 10)).ToString("F2", cul);
 			return "";
@@ -46,7 +46,6 @@ public partial class b4p{
 			return "";
 		}
 	}
-	// Help - Telescope facts
 	// Page 1
 	private string _cmdsco_click(){
 		try{
@@ -389,7 +388,6 @@ public partial class b4p{
 			return "";
 		}
 	}
-	// aperture
 	private string _imgbuttep_click(){
 		try{
 			_labmark.Left = _imgbuttep.Left;

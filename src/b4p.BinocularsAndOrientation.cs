@@ -38,11 +38,11 @@ namespace Telnorel {
             string var_mag = "";
             string var_fl = "";
             string var_p = "";
-            string var_rplus = "";
-            string var_nrfoc = "";
-            string var_p6 = "";
-            string var_p5 = "";
-            string var_mag3 = "";
+            string var_truefov = "";
+            string var_eyerelief = "";
+            string var_weight = "";
+            string var_nearfocus = "";
+            string var_exitpupil = "";
             try {
                 // var_changes is a string flag, not a bool. It is set before any work, so it stays
                 // set even if a later step fails.
@@ -58,34 +58,34 @@ namespace Telnorel {
                 // in double arithmetic and does not throw.
                 var_fl = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[2].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
                 var_mag = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
-                var_rplus = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[3].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
-                var_nrfoc = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[4].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
-                var_p5 = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[5].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
-                var_p6 = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[6].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
-                var_mag3 = ((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul);
+                var_truefov = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[3].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
+                var_eyerelief = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[4].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
+                var_nearfocus = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[5].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
+                var_weight = (string)_tblbin.GetCell(this._tblbin.TableStyles[0].GridColumnStyles[6].MappingName, (int)(var_index == "" ? 0 : double.Parse(var_index, cul)), true);
+                var_exitpupil = ((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul);
                 _frmbino.line(_frmbino.foreGraphics, 0, 35, 240, 35 + 180, Color.FromArgb(4, 4, 4), true, true);
                 // Both circles use a radius of 24 px per degree of half the true field. For
                 // example, 6° gives a 72 px radius around (120,114). The filled black circle is
                 // drawn first and the outline second, so the outline stays visible.
-                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.Black, true);
-                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / 2) * 24), Color.Blue, false);
-                _frmbino.drawString(_frmbino.graphics, "FOV " + var_rplus + "°", 7, 3, 25, 400, 400, Color.White);
+                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_truefov == "" ? 0 : double.Parse(var_truefov, cul)) / 2) * 24), Color.Black, true);
+                _frmbino.circle(_frmbino.foreGraphics, 120, 114, (int)(((var_truefov == "" ? 0 : double.Parse(var_truefov, cul)) / 2) * 24), Color.Blue, false);
+                _frmbino.drawString(_frmbino.graphics, "FOV " + var_truefov + "°", 7, 3, 25, 400, 400, Color.White);
                 var_p = ("Objective: " + var_fl + "mm\r\n");
                 var_p = (var_p + ("Magnification: " + var_mag + "x\r\n"));
-                var_p = (var_p + ("Exit pupil: " + var_mag3 + "mm\r\n"));
+                var_p = (var_p + ("Exit pupil: " + var_exitpupil + "mm\r\n"));
                 // "-999" in the catalogue marks a missing value. The line is left out rather than
                 // printed.
-                if (!CompareEqual(var_nrfoc, "-999")) {
-                    var_p = (var_p + ("Eye relief: " + var_nrfoc + "mm\r\n"));
+                if (!CompareEqual(var_eyerelief, "-999")) {
+                    var_p = (var_p + ("Eye relief: " + var_eyerelief + "mm\r\n"));
                 }
                 var_p = var_p + "Relative brightness: ";
                 var_p = (var_p + ((System.Math.Pow((var_fl == "" ? 0 : double.Parse(var_fl, cul)) / (var_mag == "" ? 0 : double.Parse(var_mag, cul)), 2d)).ToString("N1", cul)) + "\r\n");
-                var_p = (var_p + ("True FOV: " + var_rplus + "°\r\n"));
+                var_p = (var_p + ("True FOV: " + var_truefov + "°\r\n"));
                 // Apparent field is true field × magnification. For example, 6.5° × 8 = 52°.
-                var_p = (var_p + ("Apparent FOV: " + (((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul)) + "°\r\n"));
+                var_p = (var_p + ("Apparent FOV: " + (((var_truefov == "" ? 0 : double.Parse(var_truefov, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul)) + "°\r\n"));
                 // Linear field is the sine of true FOV / var_rad, times 1000, shown per 1000 m. An
                 // empty var_rad parses as 0, which makes the argument infinite and the result NaN.
-                var_p = (var_p + ("Linear FOV: " + ((System.Math.Sin((var_rplus == "" ? 0 : double.Parse(var_rplus, cul)) / (var_rad == "" ? 0 : double.Parse(var_rad, cul))) * 1000).ToString("N0", cul)) + "m/1000m\r\n"));
+                var_p = (var_p + ("Linear FOV: " + ((System.Math.Sin((var_truefov == "" ? 0 : double.Parse(var_truefov, cul)) / (var_rad == "" ? 0 : double.Parse(var_rad, cul))) * 1000).ToString("N0", cul)) + "m/1000m\r\n"));
                 // Twilight factor is √(objective × magnification). For example, √(50 × 10) ≈ 22.4.
                 var_p = (var_p + ("Twilight factor: " + (System.Math.Sqrt((var_fl == "" ? 0 : double.Parse(var_fl, cul)) * (var_mag == "" ? 0 : double.Parse(var_mag, cul))).ToString("N1", cul)) + "\r\n"));
                 // Limiting magnitude is 7.5 + 5·log10(objective/10). For example, 50 mm gives 7.5
@@ -97,10 +97,10 @@ namespace Telnorel {
                 // 2.3". An objective of 0 gives infinity.
                 var_p = (var_p + ((115.8 / (var_fl == "" ? 0 : double.Parse(var_fl, cul))).ToString("N1", cul)) + "\"\r\n");
                 // The same "-999" marker omits near focus.
-                if (!CompareEqual(var_p5, "-999")) {
-                    var_p = (var_p + ("Near focus: " + var_p5 + "m\r\n"));
+                if (!CompareEqual(var_nearfocus, "-999")) {
+                    var_p = (var_p + ("Near focus: " + var_nearfocus + "m\r\n"));
                 }
-                var_p = (var_p + ("Weight: " + var_p6 + "gr\r\n\r\n"));
+                var_p = (var_p + ("Weight: " + var_weight + "gr\r\n\r\n"));
                 _txtb.Text = var_p;
                 return "";
             }
