@@ -183,7 +183,7 @@ public partial class b4p{
 		try{
 			// Only backspace (code 8) and codes 43 to 57 get through: '+', ',', '-', '.', '/' and
 			// the digits. An empty key string throws and ends up in ShowError.
-			if(((int)var_key[0]).ToString(cul) != "8" && (var_key[0] < 43 || var_key[0] > 57))
+			if(var_key[0] != 8 && (var_key[0] < 43 || var_key[0] > 57))
 				_txtoc.handled = true;
 			return "";
 		}

@@ -270,11 +270,10 @@ namespace Telnorel
 		{
 			try
 			{
-				Int32 code = var_key[0];
 				// Backspace (8) and characters 43 to 57 are allowed, which covers the digits, '+',
 				// ',', '-', '.' and '/'. Everything else is marked handled and dropped. An empty
 				// key string throws and ends up in ShowError.
-				if ((code.ToString(cul) != "8" && var_key[0] < 43) || var_key[0] > 57)
+				if ((var_key[0] != 8 && var_key[0] < 43) || var_key[0] > 57)
 				{
 					_txtfl.handled = true;
 				}

@@ -187,7 +187,6 @@ namespace Telnorel
 		}
 
 		private String _saveinifile() {
-			string var_cnt = "";
 			try {
 				// Hashtable.Add throws if "c1" is already present, so the stream must be removed
 				// again at the end.
@@ -201,10 +200,9 @@ namespace Telnorel
 				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(Convert.ToString(_cmbcam.SelectedIndex, cul));
 				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(Convert.ToString(_cmbred.SelectedIndex, cul));
 				((System.IO.StreamWriter)htStreams["c1"]).WriteLine(Convert.ToString(_cmbbino.SelectedIndex, cul));
-				var_cnt = "1";
 				// Appends 20 lines of "0" after the nine values. The loader reads only the first
 				// nine.
-				for (double __count__ = double.Parse(var_cnt, cul); __count__ <= 20; __count__ += 1) {
+				for (double count = 1; count <= 20; count += 1) {
 					((System.IO.StreamWriter)htStreams["c1"]).WriteLine("0");
 				}
 				if (htStreams.Contains("c1")) {

@@ -112,20 +112,17 @@ namespace Telnorel
 		}
 		}
 		
-		String _frmmain_close (){String var_button = "";
+		String _frmmain_close (){
 		try
 		{
-			// Yes is DialogResult 6, so only Yes saves. No and Cancel both skip saving and still
-			// go on to the exit prompt.
+			// Only Yes saves. No and Cancel both skip saving and still go on to the exit prompt.
 			if ((var_changes.ToLower(cul) == "true"))
-			{var_button = ((int)System.Windows.Forms.MessageBox.Show("Do you want to save changes?"," Kogaku",System.Windows.Forms.MessageBoxButtons.YesNoCancel,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
-			if ((CompareEqual(var_button , "6")))
+			{if (System.Windows.Forms.MessageBox.Show("Do you want to save changes?"," Kogaku",System.Windows.Forms.MessageBoxButtons.YesNoCancel,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
 			{_saveinifile();}
 			
 			}
 			
-			var_button = ((int)System.Windows.Forms.MessageBox.Show("Do you want to exit Kogaku?"," Kogaku",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
-			if ((CompareEqual(var_button , "6")))
+			if (System.Windows.Forms.MessageBox.Show("Do you want to exit Kogaku?"," Kogaku",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
 			{_registerpath();
 			_hard.GCCollect();
 			_hard.BackLightNormal();}
